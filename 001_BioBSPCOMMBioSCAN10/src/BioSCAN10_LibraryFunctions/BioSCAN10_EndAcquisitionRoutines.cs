@@ -1,0 +1,8 @@
+using NBioBSPCOMLib;
+
+namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
+{
+    class BioSCAN10_EndAcquisitionRoutines
+    {
+    }
+}

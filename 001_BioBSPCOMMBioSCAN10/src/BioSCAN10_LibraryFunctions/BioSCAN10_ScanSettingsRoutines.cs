@@ -1,0 +1,464 @@
+using System;
+using BioBSPCOMM.BioSCAN10.BioSCAN10_Defines;
+using System.Windows.Forms;
+
+
+namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
+{
+    public class BioSCAN10_ScanSettingsRoutines
+    {
+        private static UInt32 prMaxPreviewImageSizeX;
+        private static UInt32 prMaxPreviewImageSizeY;
+        private static UInt32 prMaxFullImageSizeX;
+        private static UInt32 prMaxFullImageSizeY;
+
+        private static bool prFullRresolutionInPreview;
+        private static bool prRollObject;
+        private static bool prNoRollPreview;
+        private static bool prPedalRollPreviewStop;
+        private static bool prAutoCapture;
+        private static bool prFlatSingleFingerOnRollArea;
+
+        private static bool prCanSetFrameRate;
+        private static string prFrameRateLimit;
+
+        private static bool prCustomizeExternalEquipment;
+        private static bool prShowCustomizedContrast;
+        private static string prContrastLimit;
+        private static bool prShowCustomizedCompleteness;
+        private static string prCompletenessLimit;
+
+        private static bool prClipEnable;
+
+        public UInt32 MAX_PREVIEW_IMAGE_SIZE_X
+        {
+            get
+            {
+                return prMaxPreviewImageSizeX;
+            }
+        }
+
+        public UInt32 MAX_PREVIEW_IMAGE_SIZE_Y
+        {
+            get
+            {
+                return prMaxPreviewImageSizeY;
+            }
+        }
+
+        public UInt32 MAX_FULL_IMAGE_SIZE_X
+        {
+            get
+            {
+                return prMaxFullImageSizeX;
+            }
+        }
+
+        public UInt32 MAX_FULL_IMAGE_SIZE_Y
+        {
+            get
+            {
+                return prMaxFullImageSizeY;
+            }
+        }
+
+        public bool FULL_RESOLUTION_IN_PREVIEW
+        {
+            get
+            {
+                return prFullRresolutionInPreview;
+            }
+        }
+
+        public bool ROLL_OBJECT
+        {
+            get
+            {
+                return prRollObject;
+            }
+        }
+
+        public bool NO_ROLL_PREVIEW
+        {
+            get
+            {
+                return prNoRollPreview;
+            }
+        }
+
+        public bool PEDAL_ROLL_PREVIEW_STOP
+        {
+            get
+            {
+                return prPedalRollPreviewStop;
+            }
+        }
+
+        public bool AUTO_CAPTURE
+        {
+            get
+            {
+                return prAutoCapture;
+            }
+        }
+
+        public bool FLAT_SINGLE_FINGER_ON_ROLL_AREA
+        {
+            get
+            {
+                return prFlatSingleFingerOnRollArea;
+            }
+        }
+
+        public bool CAN_SET_FRAME_RATE
+        {
+            get
+            {
+                return prCanSetFrameRate;
+            }
+        }
+
+        public string FRAME_RATE_LIMIT
+        {
+            get
+            {
+                return prFrameRateLimit;
+            }
+        }
+
+        public bool CUSTOMIZE_EXTERNAL_EQUIPMENT
+        {
+            get
+            {
+                return prCustomizeExternalEquipment;
+            }
+        }
+
+        public bool SHOW_CUSTOMIZED_CONTRAST
+        {
+            get
+            {
+                return prShowCustomizedContrast;
+            }
+        }
+
+        public string CONTRAST_LIMIT
+        {
+            get
+            {
+                return prContrastLimit;
+            }
+        }
+
+        public bool SHOW_CUSTOMIZED_COMPLETENESS
+        {
+            get
+            {
+                return prShowCustomizedCompleteness;
+            }
+        }
+
+        public string COMPLETENESS_LIMIT
+        {
+            get
+            {
+                return prCompletenessLimit;
+            }
+        }
+
+        public bool CLIP_ENABLE
+        {
+            get
+            {
+                return prClipEnable;
+            }
+        }
+
+        //----------------------------------------------------------------------------------
+        //---
+        public int BioSCAN10_SetSelectImageTimeout(UInt32 SelectImageTimeout)
+        {
+            try
+            {
+                //set Select Image Timeout
+                int ErrCode = BioSCAN10_NET_ScanSettingsRoutines.BioSCAN10_NET_SetSelectImageTimeout(SelectImageTimeout);
+                if (ErrCode != 0)
+                {
+                    BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode, "BioSCAN10_SetSelectImageTimeout:BioSCAN10_NET_SetSelectImageTimeout");
+                }
+                return ErrCode;
+            }
+            catch (Exception ex)
+            {
+                BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = ex.Message;
+                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(255, "BioSCAN10_SetSelectImageTimeout");
+                return 255;
+            }
+        }
+
+        public int BioSCAN10_SetImageRotation(Int32 ImageRotation)
+        {
+            try
+            {
+                //set Image Rotation options
+                int ErrCode = BioSCAN10_NET_ScanSettingsRoutines.BioSCAN10_NET_SetImageRotation(ImageRotation);
+                if (ErrCode != 0)
+                {
+                    BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode, "BioSCAN10_SetImageRotation:BioSCAN10_NET_SetImageRotation");
+                }
+                return ErrCode;
+            }
+            catch (Exception ex)
+            {
+                BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = ex.Message;
+                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(255, "BioSCAN10_SetImageRotation");
+                return 255;
+            }
+        }
+
+        public void BioSCAN10_InitializeScanningObject(string ObjectToScanName)
+        {
+            try
+            {
+                //Get Object to Scan ID
+                UInt32 id = BioSCAN10_NET_Util.BioSCAN10_NET_GetObjectToScanIDFromName(ObjectToScanName);
+                uint objType = BioSCAN10_NET_ScanObjectsUtilities.BioSCAN10_NET_GetTypeFromObject(id);
+                if (objType != 0)//objType is being used in bottom, so you need to care the value when add something
+                {
+                    UInt32 width;
+                    UInt32 height;
+                    bool bShowTopLimit;
+                    if (objType == 1)
+                    {
+                        bShowTopLimit = false;
+                    }
+                    else
+                    {
+                        bShowTopLimit = true;
+                    }
+
+                    /////////////////////////////////////////////////////////////
+                    //GroupBox "Scan Option Settings" - start
+
+                    //Controls to set "Max Preview Image Size"
+                    int ErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(objType,
+                                                                                                        bShowTopLimit,
+                                                                                                        true,
+                                                                                                        out width, 
+                                                                                                        out height);
+                    if (ErrCode != 0)
+                    {
+                        BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode, "BioSCAN10_InitializeScanningObject:BioSCAN10_NET_GetImageSize");
+                        MessageBox.Show(BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_ERROR_STRING, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                    prMaxPreviewImageSizeX = width;
+                    prMaxPreviewImageSizeY = height;
+
+
+                    //Controls to set "Max Full Image Size"
+                    ErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(objType,
+                                                                                                     bShowTopLimit,
+                                                                                                     false,
+                                                                                                     out width, 
+                                                                                                     out height);
+                    if (ErrCode != 0)
+                    {
+                        BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode, "BioSCAN10_InitializeScanningObject:BioSCAN10_NET_GetImageSize");
+                        MessageBox.Show(BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_ERROR_STRING, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+                    prMaxFullImageSizeX = width;
+                    prMaxFullImageSizeY = height;
+
+
+                    //Get Supported Scan Option Settings
+                    uint mask;
+                    ErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetSupportedScanOptions(out mask);
+                    if (ErrCode != 0)
+                    {
+                        BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode, "BioSCAN10_InitializeScanningObject:BioSCAN10_NET_GetSupportedScanOptions");
+                        MessageBox.Show(BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_ERROR_STRING, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+
+
+                    //Get supporting options for the current scan "FULL_RESOLUTION_IN_PREVIEW"
+                    if ((mask & 16) != 0)
+                    {
+                        prFullRresolutionInPreview = true;
+                    }
+                    else
+                    {
+                        prFullRresolutionInPreview = false;
+                    }
+
+
+                    //Initialize "GroupBox for Roll Object" "GroupBox for Plain"
+                    if (objType == 1)//GroupBox for Roll object
+                    {
+                        prRollObject = true;
+
+                        //Get supporting options for the selected scan "NO_ROLL_PREVIEW"
+                        if ((mask & 2) != 0)
+                        {
+                            prNoRollPreview = true;
+                        }
+                        else
+                        {
+                            prNoRollPreview = false;
+                        }
+
+                        //Get supporting options for the selected scan "PEDAL_ROLL_PREVIEW_STOP"
+                        if ((mask & 4) != 0)
+                        {
+                            prPedalRollPreviewStop = true;
+                        }
+                        else
+                        {
+                            prPedalRollPreviewStop = false;
+                        }
+                    }
+                    else
+                    {
+                        prRollObject = false;
+
+                        //Get supporting options for the selected scan "AUTO_CAPTURE"
+                        if ((mask & 1) != 0)
+                        {
+                            prAutoCapture = true;
+                        }
+                        else
+                        {
+                            prAutoCapture = false;
+                        }
+
+                        //"Flat Single Finger on Roll Area"
+                        if ((objType == 2) &&
+                            ((mask & 32) != 0))
+                        {
+                            prFlatSingleFingerOnRollArea = true;
+                        }
+                        else
+                        {
+                            prFlatSingleFingerOnRollArea = false;
+                        }
+                    }
+
+
+                    //check Current DeviceID and Set "Can I Set Frame Rate"
+                    byte deviceID;
+                    string deviceSerialNm;
+                    BioSCAN10_NET_DeviceSettingRoutines.BioSCAN10_NET_GetCurrentDevice(out deviceID, out deviceSerialNm);
+                    if ((deviceID == 1) ||
+                        (deviceID == 7) ||
+                        (deviceID == 10))
+                    {
+                        prCanSetFrameRate = true;
+
+                        //Controls to Set "FRAME_RATE_LIMIT"
+                        if (deviceID == 1)
+                        {
+                            prFrameRateLimit = "2.5 < FR < 5.0";
+                        }
+                        else
+                        {
+                            prFrameRateLimit = "2.5 < FR < 10.0";
+                        }
+
+
+                        //Controls to refresh "Frame Rate" - refered to "Preferance Configuration application"
+                        if (deviceID == 1)
+                        {
+                            if (objType == 1)
+                            {
+                                prFrameRateLimit = "5.0 < FR < 15.0";
+                            }
+                            else
+                            {
+                                prFrameRateLimit = "2.5 < FR < 5.0";
+                            }
+                        }
+                        else if (deviceID == 7)
+                        {
+                            prFrameRateLimit = "2.5 < FR < 10.0";
+                        }
+                        else if (deviceID == 10)
+                        {
+                            prFrameRateLimit = "2.5 < FR < 16.0";
+                        }
+                    }
+                    else
+                    {
+                        prCanSetFrameRate = false;
+                    }
+                    //Controller For "Frame Rate" - end
+
+
+                    //Get Optional External Equipments available 
+                    uint mask2;
+                    ErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetOptionalExternalEquipment(out mask2);
+                    if (ErrCode != 0)
+                    {
+                        BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode, "BioSCAN10_InitializeScanningObject:BioSCAN10_NET_GetOptionalExternalEquipment");
+                        MessageBox.Show(BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_ERROR_STRING, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
+
+                    //Display "Customize the External Equipment"
+                    if ((mask2 & 8) != 0)
+                    {
+                        prCustomizeExternalEquipment = true;
+
+                        //Get customized contrast threshold 
+                        if (objType != 1)
+                        {
+                            prShowCustomizedContrast = true;
+                            prContrastLimit = "120";
+                        }
+                        else
+                        {
+                            prShowCustomizedContrast = false;
+                            prContrastLimit = "";
+                        }
+
+                        //Get customized completeness threshold 
+                        if (objType == 32)
+                        {
+                            prShowCustomizedCompleteness = true;
+                            prCompletenessLimit = "90";
+                        }
+                        else
+                        {
+                            prShowCustomizedCompleteness = false;
+                            prCompletenessLimit = "";
+                        }
+                    }
+                    else
+                    {
+                        prShowCustomizedCompleteness = false;
+                        prShowCustomizedContrast = false;
+                        prCompletenessLimit = "";
+                        prContrastLimit = "";
+                        prCustomizeExternalEquipment = false;
+                    }
+
+
+                    //Inventory Options - Scan Option settings in GroupBox "Scan Capability"
+                    if (objType != 0x80000000)
+                    {
+                        prClipEnable = true;
+                    }
+                    else
+                    {
+                        prClipEnable = false;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("BioSCAN10_InitializeScanningObject: " + ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
+{
+    class BioSCAN10_ScanningRoutines
+    {
+    }
+}

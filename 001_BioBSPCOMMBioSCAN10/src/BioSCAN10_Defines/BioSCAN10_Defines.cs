@@ -1,7 +1,29 @@
 using System;
 
+namespace BioBSPCOMM.BioSCAN10
+{
+    // Called by the native API with the frame in its own memory; BioSCAN10_AcquisitionCallbackInterface copies it.
+    internal delegate int BioSCAN10_NET_AcquisitionEventsManagerCallbackInterface(uint OccurredEventCode, int GetFrameErrorCode, uint EventInfo, System.IntPtr FramePtr, int FrameSizeX, int FrameSizeY, double CurrentFrameRate, double NominalFrameRate, uint GB_Diagnostic, System.IntPtr UserDefinedParameters);
+}
+
 namespace BioBSPCOMM.BioSCAN10.BioSCAN10_Defines
 {
+    internal class BioSCAN10_NET_Flags
+    {
+        // Event-info bit that is set for a frame of the final acquisition (full resolution buffer), clear for a preview frame.
+        public const uint IS_PREVIEW_BUFFER_MASK = BioSCAN10_NET_EventInfo.BioSCAN10_NET_EI_ACQUISITION_PHASE;
+    }
+
+    // Calibration areas, named by the object type whose image size each area has.
+    internal class BioSCAN10_NET_AreaIDs
+    {
+        public const UInt32 BioSCAN10_NET_AREA_ID_FLAT_CENTRAL = BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+        public const UInt32 BioSCAN10_NET_AREA_ID_ROLLED_RING = BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+    }
+
+    // Receives each acquisition event with the frame copied into a managed array.
+    internal delegate int BioSCAN10_NET_AcquisitionEventsManagerCallback(uint OccurredEventCode, int GetFrameErrorCode, uint EventInfo, byte[] FramePtr, int FrameSizeX, int FrameSizeY, double CurrentFrameRate, double NominalFrameRate, uint GB_Diagnostic, System.IntPtr UserDefinedParameters);
+
     public class BioSCAN10_Defines
     {
         //EVENT INFO

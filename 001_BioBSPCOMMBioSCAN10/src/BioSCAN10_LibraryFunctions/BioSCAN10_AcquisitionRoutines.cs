@@ -353,7 +353,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                             else
                             {
                                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = e.Message;
-                                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BIOSCAN10_NET_ERROR_CODE_EXCEPTION,
+                                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION,
                                                                "BioSCAN10_SetAcquisitionOptions");
                                 BioSCAN10_NET_Globals.ObjToScan = 0;
                                 BioSCAN10_NET_Globals.OptionMask = 0;
@@ -389,7 +389,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                             else
                             {
                                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = e.Message;
-                                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BIOSCAN10_NET_ERROR_CODE_EXCEPTION,
+                                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION,
                                                                "BioSCAN10_SetAcquisitionOptions");
                                 BioSCAN10_NET_Globals.ObjToScan = 0;
                                 BioSCAN10_NET_Globals.OptionMask = 0;
@@ -435,7 +435,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         else
                         {
                             BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = e.Message;
-                            BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BIOSCAN10_NET_ERROR_CODE_EXCEPTION,
+                            BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION,
                                                            "BioSCAN10_SetAcquisitionOptions");
                             BioSCAN10_NET_Globals.ObjToScan = 0;
                             BioSCAN10_NET_Globals.OptionMask = 0;
@@ -473,7 +473,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         else
                         {
                             BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = e.Message;
-                            BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BIOSCAN10_NET_ERROR_CODE_EXCEPTION,
+                            BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION,
                                                            "BioSCAN10_SetAcquisitionOptions");
                             BioSCAN10_NET_Globals.ObjToScan = 0;
                             BioSCAN10_NET_Globals.OptionMask = 0;
@@ -515,7 +515,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         else
                         {
                             BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = e.Message;
-                            BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BIOSCAN10_NET_ERROR_CODE_EXCEPTION,
+                            BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION,
                                                            "BioSCAN10_SetAcquisitionOptions");
                             BioSCAN10_NET_Globals.ObjToScan = 0;
                             BioSCAN10_NET_Globals.OptionMask = 0;

@@ -79,7 +79,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     prMemoryAllocated = false;
 
                     BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "Memory allocation error.";
-                    BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors((Int32)BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_EXCEPTION_ERROR, "BioSCAN10_InitializeCalibration");
+                    BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors((Int32)BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION, "BioSCAN10_InitializeCalibration");
                     MessageBox.Show(BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_ERROR_STRING, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     return;
@@ -185,8 +185,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             catch (Exception ex)
             {
                 BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = ex.Message;
-                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors((Int32)BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_EXCEPTION_ERROR, "BioSCAN10_GetNewCalibrationImage");
-                return (Int32)BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_EXCEPTION_ERROR; ;
+                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors((Int32)BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION, "BioSCAN10_GetNewCalibrationImage");
+                return (Int32)BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION; ;
             }
         }
 

@@ -36,7 +36,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                 string FileName = dlgSaveFile.FileName;
 
-                LastImageBuffer.Save(FileName);
+                LastImageBuffer.Save(FileName, ImageFormat.Bmp);
                 MessageBox.Show("Image has been saved successfully", "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -81,7 +81,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
                 LastImageBuffer.Palette = cp;
 
-                LastImageBuffer.Save(FileName);
+                LastImageBuffer.Save(FileName, ImageFormat.Bmp);
                 MessageBox.Show("Image has been saved successfully", "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -137,7 +137,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
                 Image.Palette = cp;
 
-                Image.Save(FileName);
+                Image.Save(FileName, ImageFormat.Bmp);
                 MessageBox.Show("500DPI Image has been saved successfully", "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

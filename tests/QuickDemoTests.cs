@@ -22,7 +22,11 @@ public class QuickDemoTests : IDisposable
         FormDriver.PumpUntil(() => FormDriver.Get<ComboBox>(form, "cmbObjectToScan").Items.Count > 0, 3000);
     }
 
-    public void Dispose() { form.Close(); }
+    public void Dispose()
+    {
+        FormDriver.Get<BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines").BioSCAN10_ReleaseResources();
+        form.Close();
+    }
 
     ComboBox Combo(string name) { return FormDriver.Get<ComboBox>(form, name); }
 

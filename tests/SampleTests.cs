@@ -1,0 +1,172 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions;
+using BioSCAN10_Sample;
+using Xunit;
+
+// The Sample main window's and acquisition dialog's jobs on the scanner stand-in.
+[Collection("Scanner")]
+public class SampleTests : IDisposable
+{
+    readonly BioSCAN10_CsExampleMainForm form;
+
+    public SampleTests()
+    {
+        Environment.SetEnvironmentVariable("GBMSAPI_DEVICES", "1:SN84A,10:SN40B");
+        FormDriver.StartClosingMessageBoxes();
+        form = new BioSCAN10_CsExampleMainForm();
+        form.Show();
+        Application.DoEvents();
+    }
+
+    public void Dispose()
+    {
+        FormDriver.Get<BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines").BioSCAN10_ReleaseResources();
+        form.Close();
+    }
+
+    T Control<T>(string name) { return FormDriver.Get<T>(form, name); }
+
+    void ChooseDevice(int index) { Control<ComboBox>("cmbDeviceType").SelectedIndex = index; }
+
+    [Fact]
+    public void DeviceListAndCharacteristicsFollowTheChosenScanner()
+    {
+        Assert.Equal(2, Control<ComboBox>("cmbDeviceType").Items.Count);
+        Assert.Equal("1000 DPI", Control<Label>("lblResolution").Text);
+        Assert.Equal(Color.Green, Control<Label>("lblImageRotationValue").BackColor);
+        Assert.Contains("FLAT 4 SLAP", Control<ListBox>("lsbScannableObjectTypes").Items.Cast<string>());
+
+        ChooseDevice(1);
+        Assert.NotEqual("1000 DPI", Control<Label>("lblResolution").Text);
+        Assert.Equal(Color.Red, Control<Label>("lblImageRotationValue").BackColor);
+        Assert.DoesNotContain("FLAT 4 SLAP", Control<ListBox>("lsbScannableObjectTypes").Items.Cast<string>());
+
+        FormDriver.Call(form, "btnUpdateDeviceList_Click", null, EventArgs.Empty);
+        Assert.Equal(2, Control<ComboBox>("cmbDeviceType").Items.Count);
+        Assert.Contains("stand-in", Control<TextBox>("txtDeviceDllName").Text);
+        Assert.Empty(FormDriver.Messages);
+    }
+
+    [Fact]
+    public void ChoosingAnObjectShowsItsSizesAndOptionGroups()
+    {
+        form.cmbObjectToScan.SelectedItem = "ROLL RIGHT THUMB";
+        Assert.True(form.grbRollObjectOptions.Enabled);
+        Assert.False(form.grbFlatObjectOptions.Enabled);
+        Assert.Equal("FULL SIZE X = 800; FULL SIZE Y = 800", Control<ListBox>("lsbObjectToScanImageSize").Items[1]);
+
+        form.cmbObjectToScan.SelectedItem = "SLAP 4 LEFT";
+        Assert.True(form.grbFlatObjectOptions.Enabled);
+        Assert.True(form.chkAutoCapture.Enabled);
+        Assert.True(form.chkClipEnable.Enabled);
+        Assert.Equal("PREVIEW SIZE X = 400; PREVIEW SIZE Y = 250", Control<ListBox>("lsbObjectToScanImageSize").Items[0]);
+    }
+
+    [Fact]
+    public void RotationIsSetAndARejectionShowsTheError()
+    {
+        form.rdbRotation_90.Checked = true;
+        Assert.Empty(FormDriver.Messages);
+
+        ChooseDevice(1);
+        form.rdbRotation_90.Checked = false;
+        form.rdbRotation_90.Checked = true;
+        Assert.Contains(FormDriver.Messages, m => m.Contains("FEATURE NOT SUPPORTED"));
+    }
+
+    [Fact]
+    public void SelectImageTimeoutIsSetOnLeaveAndTextIsRejected()
+    {
+        form.txtSelectImageTimeout.Text = "3000";
+        FormDriver.Call(form, "txtSelectImageTimeout_Leave", null, EventArgs.Empty);
+        Assert.Empty(FormDriver.Messages);
+
+        form.txtSelectImageTimeout.Text = "soon";
+        FormDriver.Call(form, "txtSelectImageTimeout_Leave", null, EventArgs.Empty);
+        Assert.Contains(FormDriver.Messages, m => m.Contains("txtSelectImageTimeout_Leave"));
+    }
+
+    [Fact]
+    public void ClipSizesBelow200OrOddBecome200()
+    {
+        form.txtClipRegionSizeX.Text = "150";
+        FormDriver.Call(form, "txtClipRegionSizeX_Leave", null, EventArgs.Empty);
+        Assert.Equal("200", form.txtClipRegionSizeX.Text);
+        Control<TextBox>("txtClipRegionSizeY").Text = "301";
+        FormDriver.Call(form, "txtClipRegionSizeY_Leave", null, EventArgs.Empty);
+        Assert.Equal("200", Control<TextBox>("txtClipRegionSizeY").Text);
+        form.txtClipRegionSizeX.Text = "400";
+        FormDriver.Call(form, "txtClipRegionSizeX_Leave", null, EventArgs.Empty);
+        Assert.Equal("400", form.txtClipRegionSizeX.Text);
+        Assert.Equal(2, FormDriver.Messages.Count(m => m.Contains("changing it to the min value")));
+    }
+
+    [Fact]
+    public void RollPreviewAndFlatOnRollToggles()
+    {
+        form.cmbObjectToScan.SelectedItem = "ROLL RIGHT THUMB";
+        form.chkNoRollPreview.Checked = true;
+        Assert.False(form.grbRollPreviewOptions.Enabled);
+        form.chkNoRollPreview.Checked = false;
+        Assert.True(form.grbRollPreviewOptions.Enabled);
+
+        form.cmbObjectToScan.SelectedItem = "FLAT RIGHT THUMB";
+        form.chkFlatSingleFingerOnRollArea.Checked = true;
+        Assert.Equal("5.0 < FR < 15.0", Control<Label>("lblFrameRateLimits").Text);
+        form.chkFlatSingleFingerOnRollArea.Checked = false;
+        Assert.Equal("2.5 < FR < 5.0", Control<Label>("lblFrameRateLimits").Text);
+    }
+
+    [Fact]
+    public void AcquisitionDialogRunsRestartsAndHandsTheImageBack()
+    {
+        form.cmbObjectToScan.SelectedItem = "FLAT RIGHT THUMB";
+        form.chkAutoCapture.Checked = true;
+        var dialog = new AcquisitionForm(form, FormDriver.Get<BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines"),
+                                         FormDriver.Get<BioSCAN10_ScanSettingsRoutines>(form, "objScanSettingsRoutines"));
+        dialog.Show();
+        Assert.Equal(Color.Green, FormDriver.Get<Label>(dialog, "lblAutoCaptureAccepted").BackColor);
+        Assert.True(FormDriver.PumpUntil(() => FormDriver.Get<ListBox>(dialog, "lsbDiagnosticMessage").Items.Contains("FLAT FINGER OUT OF REGION LEFT")));
+        Assert.True(FormDriver.PumpUntil(() => FormDriver.Get<Button>(dialog, "btnStartStop").Text == "START" && FormDriver.Get<TextBox>(dialog, "txtStopType").Text == "AUTO STOP"));
+
+        Assert.True(FormDriver.PumpUntil(() => BioSCAN10_NET_Globals.AcquisitionStatus == 1)); // waiting for START again
+        FormDriver.Get<Button>(dialog, "btnStartStop").PerformClick();
+        Assert.True(FormDriver.PumpUntil(() => !BioSCAN10_NET_Globals.AcquisitionEnded));
+        Assert.True(FormDriver.PumpUntil(() => BioSCAN10_NET_Globals.AcquisitionEnded && BioSCAN10_NET_Globals.LastFrameSizeX == 800));
+
+        FormDriver.Get<Button>(dialog, "btnAcceptImage").PerformClick();
+        Assert.Equal(new Size(800, 1000), form.pbAcquiredImage.Image.Size);
+        Assert.Equal("800", Control<TextBox>("txtImageSizeX").Text);
+        Assert.NotEqual("0", Control<TextBox>("txtContrast").Text);
+        Assert.Empty(FormDriver.Messages);
+    }
+
+    [Fact]
+    public void SaveWritesTheImageAndAHalfSizeCopy()
+    {
+        form.cmbObjectToScan.SelectedItem = "ROLL RIGHT THUMB";
+        var acquisition = FormDriver.Get<BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines");
+        var dialog = new AcquisitionForm(form, acquisition, FormDriver.Get<BioSCAN10_ScanSettingsRoutines>(form, "objScanSettingsRoutines"));
+        dialog.Show();
+        Assert.True(FormDriver.PumpUntil(() => !acquisition.ACQUISITION_END));
+        Assert.True(FormDriver.PumpUntil(() => acquisition.ACQUISITION_END && acquisition.STOP_TYPE == "AUTO STOP"));
+        dialog.Close();
+
+        string path = Path.Combine(Path.GetTempPath(), "sample-test.bmp");
+        var images = FormDriver.Get<BioSCAN10_ImageProcessingUtilities>(form, "objImageProcessingUtilities");
+        images.BioSCAN10_SaveAcquiredImage(path);
+        images.BioSCAN10_ConvertImageFrom1000to500DPI(path + "(500DPI)");
+        using (var full = new Bitmap(path))
+        using (var half = new Bitmap(path + "(500DPI)"))
+        {
+            Assert.Equal(new Size(800, 800), full.Size);
+            Assert.Equal(new Size(400, 400), half.Size);
+            Color a = full.GetPixel(400, 400), b = full.GetPixel(401, 400), c = full.GetPixel(400, 401), d = full.GetPixel(401, 401);
+            Assert.InRange(half.GetPixel(200, 200).R, (a.R + b.R + c.R + d.R) / 4 - 1, (a.R + b.R + c.R + d.R) / 4 + 1);
+        }
+    }
+}

@@ -3,8 +3,8 @@
  * registry serves it). Written from the calls BioBSPCOMM.BioBSP makes, not from the maker's code.
  * It simulates one attached fingerprint reader: the finger lying on it is named by the environment
  * variable NBIOBSP_FINGER (any text, default "1"; "none" means no finger), and each capture draws
- * that finger's ridge image. A FIR here is this stand-in's own format: a header, 16x16 block means
- * of the image as features, then the payload. Two FIRs match when their features are close enough
+ * that finger's ridge image. A FIR here is this stand-in's own format: a header, the image sampled
+ * on a 16x16 grid as features, then the payload. Two FIRs match when their features are close enough
  * for the security level. The "WSQ" data it converts to is its own deflate container, not WSQ.
  */
 using System;
@@ -260,16 +260,17 @@ namespace NBioBSPCOMLib
             return image;
         }
 
+        /// <summary>The ridge pattern sampled on a 16x16 grid, each sample the mean of a 3x3 window.</summary>
         internal static byte[] Features(byte[] image, int width, int height)
         {
             var features = new byte[Grid * Grid];
             for (int gy = 0; gy < Grid; gy++)
                 for (int gx = 0; gx < Grid; gx++)
                 {
-                    long sum = 0, n = 0;
-                    for (int y = gy * height / Grid; y < (gy + 1) * height / Grid; y++)
-                        for (int x = gx * width / Grid; x < (gx + 1) * width / Grid; x++) { sum += image[y * width + x]; n++; }
-                    features[gy * Grid + gx] = (byte)(n == 0 ? 0 : sum / n);
+                    int cx = (2 * gx + 1) * width / (2 * Grid), cy = (2 * gy + 1) * height / (2 * Grid), sum = 0, n = 0;
+                    for (int y = Math.Max(0, cy - 1); y <= Math.Min(height - 1, cy + 1); y++)
+                        for (int x = Math.Max(0, cx - 1); x <= Math.Min(width - 1, cx + 1); x++) { sum += image[y * width + x]; n++; }
+                    features[gy * Grid + gx] = (byte)(sum / n);
                 }
             return features;
         }
@@ -288,7 +289,7 @@ namespace NBioBSPCOMLib
         {
             var fir = new byte[HeaderLength + features.Length + (payload == null ? 0 : payload.Length)];
             Encoding.ASCII.GetBytes("NFIR").CopyTo(fir, 0);
-            fir[4] = (byte)fingerID; fir[5] = (byte)purpose; fir[6] = (byte)quality; fir[7] = (byte)features.Length;
+            fir[4] = (byte)fingerID; fir[5] = (byte)purpose; fir[6] = (byte)quality; fir[7] = (byte)Math.Sqrt(features.Length);
             features.CopyTo(fir, HeaderLength);
             if (payload != null) payload.CopyTo(fir, HeaderLength + features.Length);
             return fir;
@@ -300,12 +301,13 @@ namespace NBioBSPCOMLib
             byte[] bytes = fir as byte[];
             if (bytes == null && fir is string)
                 try { bytes = Convert.FromBase64String((string)fir); } catch (FormatException) { return null; }
-            if (bytes == null || bytes.Length < HeaderLength || Encoding.ASCII.GetString(bytes, 0, 4) != "NFIR") return null;
+            if (bytes == null || bytes.Length < HeaderLength || Encoding.ASCII.GetString(bytes, 0, 4) != "NFIR" || bytes.Length < HeaderLength + bytes[7] * bytes[7]) return null;
             return bytes;
         }
 
-        internal static byte[] FeaturesOf(byte[] fir) { var f = new byte[fir[7]]; Array.Copy(fir, HeaderLength, f, 0, f.Length); return f; }
-        internal static byte[] PayloadOf(byte[] fir) { var p = new byte[fir.Length - HeaderLength - fir[7]]; Array.Copy(fir, HeaderLength + fir[7], p, 0, p.Length); return p; }
+        // Header byte 7 holds the side of the feature grid.
+        internal static byte[] FeaturesOf(byte[] fir) { var f = new byte[fir[7] * fir[7]]; Array.Copy(fir, HeaderLength, f, 0, f.Length); return f; }
+        internal static byte[] PayloadOf(byte[] fir) { var p = new byte[fir.Length - HeaderLength - fir[7] * fir[7]]; Array.Copy(fir, HeaderLength + fir[7] * fir[7], p, 0, p.Length); return p; }
 
         /// <summary>Score 0..100: 100 less the mean difference of the features.</summary>
         internal static int Score(byte[] a, byte[] b)

@@ -22,9 +22,22 @@ namespace BioBSPCOMM
         IIndexSearch objIndexSearch;
         IFPImage objImage;
 
+        public BioBSP()
+        {
+            objDevice = (IDevice)objBSP.Device;
+            objExtraction = (IExtraction)objBSP.Extraction;
+            objFP = (IFPData)objBSP.FPData;
+            objMatch = (IMatching)objBSP.Matching;
+            objIndexSearch = (IIndexSearch)objBSP.IndexSearch;
+            objImage = (IFPImage)objBSP.FPImage;
+            objBSP.OnCaptureEvent += objNBioBSP_OnCaptureEvent;
+            objBSP.OnEnrollEvent += Quality => enrollEventHandler?.Invoke(Quality);
+        }
+
         private void objNBioBSP_OnCaptureEvent(int Quality)
         {
             quality = Quality;
+            captureEventHandler?.Invoke(Quality);
         }
 
         public int GetQuality
@@ -1033,7 +1046,7 @@ namespace BioBSPCOMM
         {
             get
             {
-                return this[index];
+                return this.objIndexSearch[index];
             }
 
         }

@@ -181,8 +181,8 @@ namespace NBioBSPCOMLib
     /// <summary>Error codes and texts shared by every object of the stand-in.</summary>
     public class ErrorHolder
     {
-        public const int NONE = 0, INVALID_PARAMETER = 0x02, FUNCTION_FAIL = 0x04, DEVICE_OPEN_FAIL = 0x101,
-            DEVICE_NOT_OPENED = 0x104, NO_FINGER = 0x201, USER_NOT_FOUND = 0x501, FILE_FAIL = 0x601;
+        public const int NONE = 0, INVALID_PARAMETER = 2, FUNCTION_FAIL = 4, DEVICE_OPEN_FAIL = 257,
+            DEVICE_NOT_OPENED = 261, NO_FINGER = 515, USER_NOT_FOUND = 1286, FILE_FAIL = 1283;
         public int ErrorCode { get; private set; }
         public string ErrorDescription { get; private set; } = "No error";
 
@@ -192,8 +192,8 @@ namespace NBioBSPCOMLib
 
     public class NBioBSPClass : ErrorHolder
     {
-        internal const int Width = 200, Height = 240, Grid = 16, HeaderLength = 8;
-        internal const int DeviceNameID = 4, DeviceInstance = 0, AutoDeviceID = 0xFF;
+        public const int Width = 200, Height = 240, Grid = 16, HeaderLength = 8;
+        public const int DeviceNameID = 4, DeviceInstance = 0, AutoDeviceID = 0xFF;
 
         public event _INBioBSPEvents_OnCaptureEventEventHandler OnCaptureEvent;
         public event _INBioBSPEvents_OnEnrollEventEventHandler OnEnrollEvent;
@@ -210,11 +210,11 @@ namespace NBioBSPCOMLib
         public string BuildNumber { get { return "0"; } }
         public int CheckValidityModule { get { return 1; } }
 
-        internal int OpenedDevice;
-        internal int Brightness = 50, Contrast = 50, Gain = 50;
+        public int OpenedDevice;
+        public int Brightness = 50, Contrast = 50, Gain = 50;
         internal readonly int[] Memory = new int[64];
-        internal byte[] LastFIR;
-        internal byte[] LastImage;
+        public byte[] LastFIR;
+        public byte[] LastImage;
         internal int CaptureCount;
         internal readonly Dictionary<string, byte[]> ImageOfFIR = new Dictionary<string, byte[]>();
 
@@ -233,14 +233,14 @@ namespace NBioBSPCOMLib
             if (string.IsNullOrEmpty(bszSkinPath)) Fail(INVALID_PARAMETER, "Skin path is empty"); else Ok();
         }
 
-        internal static int DeviceID { get { return DeviceNameID * 256 + DeviceInstance; } }
-        internal static string FingerOnSensor
+        public static int DeviceID { get { return DeviceNameID * 256 + DeviceInstance; } }
+        public static string FingerOnSensor
         {
             get { string f = Environment.GetEnvironmentVariable("NBIOBSP_FINGER"); return string.IsNullOrEmpty(f) ? "1" : f; }
         }
 
         /// <summary>Draws the ridge image of the finger on the sensor; each capture adds its own noise.</summary>
-        internal byte[] ScanFinger()
+        public byte[] ScanFinger()
         {
             uint seed = 2166136261;
             foreach (char c in FingerOnSensor) seed = (seed ^ c) * 16777619;
@@ -261,7 +261,7 @@ namespace NBioBSPCOMLib
         }
 
         /// <summary>The ridge pattern sampled on a 16x16 grid, each sample the mean of a 3x3 window.</summary>
-        internal static byte[] Features(byte[] image, int width, int height)
+        public static byte[] Features(byte[] image, int width, int height)
         {
             var features = new byte[Grid * Grid];
             for (int gy = 0; gy < Grid; gy++)
@@ -276,7 +276,7 @@ namespace NBioBSPCOMLib
         }
 
         /// <summary>Quality 0..100 from the spread of the image's grey levels.</summary>
-        internal static int Quality(byte[] image)
+        public static int Quality(byte[] image)
         {
             double mean = 0, var = 0;
             foreach (byte b in image) mean += b;
@@ -285,7 +285,7 @@ namespace NBioBSPCOMLib
             return (int)Math.Min(100, Math.Sqrt(var / image.Length) * 100 / 64);
         }
 
-        internal static byte[] MakeFIR(byte[] features, int fingerID, int purpose, int quality, byte[] payload)
+        public static byte[] MakeFIR(byte[] features, int fingerID, int purpose, int quality, byte[] payload)
         {
             var fir = new byte[HeaderLength + features.Length + (payload == null ? 0 : payload.Length)];
             Encoding.ASCII.GetBytes("NFIR").CopyTo(fir, 0);
@@ -296,7 +296,7 @@ namespace NBioBSPCOMLib
         }
 
         /// <summary>A FIR given as bytes or as its text encoding; null when it is neither.</summary>
-        internal static byte[] ReadFIR(object fir)
+        public static byte[] ReadFIR(object fir)
         {
             byte[] bytes = fir as byte[];
             if (bytes == null && fir is string)
@@ -306,11 +306,11 @@ namespace NBioBSPCOMLib
         }
 
         // Header byte 7 holds the side of the feature grid.
-        internal static byte[] FeaturesOf(byte[] fir) { var f = new byte[fir[7] * fir[7]]; Array.Copy(fir, HeaderLength, f, 0, f.Length); return f; }
-        internal static byte[] PayloadOf(byte[] fir) { var p = new byte[fir.Length - HeaderLength - fir[7] * fir[7]]; Array.Copy(fir, HeaderLength + fir[7] * fir[7], p, 0, p.Length); return p; }
+        public static byte[] FeaturesOf(byte[] fir) { var f = new byte[fir[7] * fir[7]]; Array.Copy(fir, HeaderLength, f, 0, f.Length); return f; }
+        public static byte[] PayloadOf(byte[] fir) { var p = new byte[fir.Length - HeaderLength - fir[7] * fir[7]]; Array.Copy(fir, HeaderLength + fir[7] * fir[7], p, 0, p.Length); return p; }
 
         /// <summary>Score 0..100: 100 less the mean difference of the features.</summary>
-        internal static int Score(byte[] a, byte[] b)
+        public static int Score(byte[] a, byte[] b)
         {
             if (a.Length != b.Length) return 0;
             double diff = 0;
@@ -318,15 +318,15 @@ namespace NBioBSPCOMLib
             return (int)Math.Max(0, 100 - diff / a.Length);
         }
 
-        internal static bool Matches(int score, int securityLevel) { return score >= 80 + 2 * securityLevel; }
+        public static bool Matches(int score, int securityLevel) { return score >= 80 + 2 * securityLevel; }
 
-        internal static byte[] BytesOf(object data)
+        public static byte[] BytesOf(object data)
         {
             if (data == null || data == Type.Missing) return null;
             return data as byte[] ?? Encoding.UTF8.GetBytes(data.ToString());
         }
 
-        internal bool CaptureFIR(int purpose, byte[] payload, bool enroll)
+        public bool CaptureFIR(int purpose, byte[] payload, bool enroll)
         {
             if (OpenedDevice == 0) return Fail(DEVICE_NOT_OPENED, "Device is not opened");
             if (FingerOnSensor == "none") return Fail(NO_FINGER, "No finger on the sensor (capture timeout)");

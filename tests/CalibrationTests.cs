@@ -15,12 +15,9 @@ public class CalibrationTests : IDisposable
 
     public CalibrationTests()
     {
-        Environment.SetEnvironmentVariable("GBMSAPI_DEVICES", "1:SN84A,10:SN40B");
         FormDriver.StartClosingMessageBoxes();
         main = new BioSCAN10_CsExampleMainForm();
-        form = new CalibrationForm("SN84A", "DactyScan84");
-        form.Show();
-        Application.DoEvents();
+        form = FormDriver.Show(new CalibrationForm("SN84A", "DactyScan84"));
         BioSCAN10_NET_AuxiliaryRoutines.BioSCAN10_NET_SetCalibrationImage(true, null);
     }
 

@@ -12,6 +12,24 @@ static class FormDriver
     public static readonly List<string> Messages = new List<string>();
     static System.Windows.Forms.Timer closer;
 
+    // The scanners the scanner stand-in simulates; it reads them once per process.
+    static FormDriver() { Environment.SetEnvironmentVariable("GBMSAPI_DEVICES", "1:SN84A,10:SN40B"); }
+
+    // Shows a program's form and lets it load.
+    public static T Show<T>(T form) where T : Form
+    {
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    // Stops the form's acquisition routines (a program holds one set per process) and closes it.
+    public static void Close(Form form)
+    {
+        Get<BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions.BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines").BioSCAN10_ReleaseResources();
+        form.Close();
+    }
+
     public static T Get<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(owner);

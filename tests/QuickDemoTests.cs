@@ -15,18 +15,12 @@ public class QuickDemoTests : IDisposable
 
     public QuickDemoTests()
     {
-        Environment.SetEnvironmentVariable("GBMSAPI_DEVICES", "1:SN84A,10:SN40B");
         FormDriver.StartClosingMessageBoxes();
-        form = new frmBioSCAN10_QuickDemo();
-        form.Show();
+        form = FormDriver.Show(new frmBioSCAN10_QuickDemo());
         FormDriver.PumpUntil(() => FormDriver.Get<ComboBox>(form, "cmbObjectToScan").Items.Count > 0, 3000);
     }
 
-    public void Dispose()
-    {
-        FormDriver.Get<BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines").BioSCAN10_ReleaseResources();
-        form.Close();
-    }
+    public void Dispose() { FormDriver.Close(form); }
 
     ComboBox Combo(string name) { return FormDriver.Get<ComboBox>(form, name); }
 

@@ -15,18 +15,11 @@ public class SampleTests : IDisposable
 
     public SampleTests()
     {
-        Environment.SetEnvironmentVariable("GBMSAPI_DEVICES", "1:SN84A,10:SN40B");
         FormDriver.StartClosingMessageBoxes();
-        form = new BioSCAN10_CsExampleMainForm();
-        form.Show();
-        Application.DoEvents();
+        form = FormDriver.Show(new BioSCAN10_CsExampleMainForm());
     }
 
-    public void Dispose()
-    {
-        FormDriver.Get<BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines").BioSCAN10_ReleaseResources();
-        form.Close();
-    }
+    public void Dispose() { FormDriver.Close(form); }
 
     T Control<T>(string name) { return FormDriver.Get<T>(form, name); }
 

@@ -188,6 +188,8 @@ namespace NBioBSPCOMLib
 
         protected bool Fail(int code, string text) { ErrorCode = code; ErrorDescription = text; return false; }
         protected void Ok() { ErrorCode = NONE; ErrorDescription = "No error"; }
+        /// <summary>Takes on the result of a call made through another object.</summary>
+        protected bool Adopt(bool ok, ErrorHolder source) { if (ok) Ok(); else Fail(source.ErrorCode, source.ErrorDescription); return ok; }
     }
 
     public class NBioBSPClass : ErrorHolder
@@ -380,40 +382,39 @@ namespace NBioBSPCOMLib
             Ok();
         }
 
-        public void Close(int id) { if (r.CheckDevice(id)) { r.OpenedDevice = 0; Ok(); } else Fail(r.ErrorCode, r.ErrorDescription); }
+        public void Close(int id) { if (Adopt(r.CheckDevice(id), r)) r.OpenedDevice = 0; }
         public int OpenedDeviceID { get { return r.OpenedDevice; } }
         public int CheckFinger { get { return NBioBSPClass.FingerOnSensor == "none" ? 0 : 1; } }
 
         /// <summary>Sets the brightness so that the sensor's image comes out at mid grey.</summary>
         public void Adjust()
         {
-            if (!Same(r.CheckDevice(r.OpenedDevice))) return;
+            if (!Adopt(r.CheckDevice(r.OpenedDevice), r)) return;
             double mean = 0;
             foreach (byte b in r.ScanFinger()) mean += b;
             mean /= NBioBSPClass.Width * NBioBSPClass.Height;
             r.Brightness = Math.Max(0, Math.Min(100, (int)(r.Brightness + (128 - mean) / 2.55)));
         }
 
-        bool Same(bool ok) { if (ok) Ok(); else Fail(r.ErrorCode, r.ErrorDescription); return ok; }
-        int Setting(int id, int value) { return Same(r.CheckDevice(id)) ? value : 0; }
+        int Setting(int id, int value) { return Adopt(r.CheckDevice(id), r) ? value : 0; }
         public int get_Brightness(int id) { return Setting(id, r.Brightness); }
         public int get_Contrast(int id) { return Setting(id, r.Contrast); }
         public int get_Gain(int id) { return Setting(id, r.Gain); }
         public int get_ImageWidth(int id) { return Setting(id, NBioBSPClass.Width); }
         public int get_ImageHeight(int id) { return Setting(id, NBioBSPClass.Height); }
-        bool Range(int id, int v) { return Same(r.CheckDevice(id)) && (v >= 0 && v <= 100 || Fail(INVALID_PARAMETER, "Value out of range 0..100")); }
+        bool Range(int id, int v) { return Adopt(r.CheckDevice(id), r) && (v >= 0 && v <= 100 || Fail(INVALID_PARAMETER, "Value out of range 0..100")); }
         public void set_Brightness(int id, int v) { if (Range(id, v)) r.Brightness = v; }
         public void set_Contrast(int id, int v) { if (Range(id, v)) r.Contrast = v; }
         public void set_Gain(int id, int v) { if (Range(id, v)) r.Gain = v; }
 
-        bool Cell(int i) { return Same(r.CheckDevice(r.OpenedDevice)) && (i >= 0 && i < r.Memory.Length || Fail(INVALID_PARAMETER, "Memory index out of range")); }
+        bool Cell(int i) { return Adopt(r.CheckDevice(r.OpenedDevice), r) && (i >= 0 && i < r.Memory.Length || Fail(INVALID_PARAMETER, "Memory index out of range")); }
         public int ReadData(int i) { return Cell(i) ? r.Memory[i] : 0; }
         public void WriteData(int i, int data) { if (Cell(i)) r.Memory[i] = data; }
 
         /// <summary>Control code 0 returns the device memory as bytes; code 1 stores the bytes given into it.</summary>
         public object DeviceIoControl(int code, object inBuffer)
         {
-            if (!Same(r.CheckDevice(r.OpenedDevice))) return null;
+            if (!Adopt(r.CheckDevice(r.OpenedDevice), r)) return null;
             if (code == 0) { var b = new byte[r.Memory.Length * 4]; Buffer.BlockCopy(r.Memory, 0, b, 0, b.Length); return b; }
             byte[] input = NBioBSPClass.BytesOf(inBuffer);
             if (code != 1 || input == null) { Fail(INVALID_PARAMETER, "Unknown control code " + code); return null; }
@@ -428,11 +429,10 @@ namespace NBioBSPCOMLib
         readonly Dictionary<int, int> disabledFingers = new Dictionary<int, int>(), windowOptions = new Dictionary<int, int>();
         internal ExtractionClass(NBioBSPClass reader) { r = reader; }
 
-        void Take(bool ok) { if (ok) Ok(); else Fail(r.ErrorCode, r.ErrorDescription); }
-        public void Capture(int nPurpose) { Take(r.CaptureFIR(nPurpose, null, false)); }
-        public void CaptureEx(int nPurpose, object storedFIR, int nMatchType) { Take(r.CaptureFIR(nPurpose, null, false)); }
-        public void RollCapture(int nPurpose) { Take(r.CaptureFIR(nPurpose, null, false)); }
-        public void Enroll(object payload, object storedFIR) { Take(r.CaptureFIR(3, NBioBSPClass.BytesOf(payload), true)); }
+        public void Capture(int nPurpose) { Adopt(r.CaptureFIR(nPurpose, null, false), r); }
+        public void CaptureEx(int nPurpose, object storedFIR, int nMatchType) { Adopt(r.CaptureFIR(nPurpose, null, false), r); }
+        public void RollCapture(int nPurpose) { Adopt(r.CaptureFIR(nPurpose, null, false), r); }
+        public void Enroll(object payload, object storedFIR) { Adopt(r.CaptureFIR(3, NBioBSPClass.BytesOf(payload), true), r); }
 
         public object FIR { get { return r.LastFIR; } }
         public int FIRLength { get { return r.LastFIR == null ? 0 : r.LastFIR.Length; } }
@@ -497,7 +497,7 @@ namespace NBioBSPCOMLib
 
         public void Verify(object storedFIR)
         {
-            if (r.CaptureFIR(1, null, false)) Compare(r.LastFIR, storedFIR); else Fail(r.ErrorCode, r.ErrorDescription);
+            if (Adopt(r.CaptureFIR(1, null, false), r)) Compare(r.LastFIR, storedFIR);
         }
 
         public void VerifyMatch(object processedFIR, object storedFIR) { Compare(NBioBSPClass.ReadFIR(processedFIR), storedFIR); }

@@ -335,7 +335,7 @@ namespace NITGEN.SDK.NBioBSP
                 SampleInfo = new FP_INFO[0];
                 if (!initialized) return Error.INDEXSEARCH_INIT_FAIL;
                 db.AddFIR(BytesOf(CapturedFIR), (int)UserID);
-                if (db.ErrorCode != 0) return CapturedFIR is Type.HFIR || BytesOf(CapturedFIR) == null ? Error.INVALID_HANDLE : Error.INVALID_POINTER;
+                if (db.ErrorCode != 0) return BytesOf(CapturedFIR) == null ? Error.INVALID_HANDLE : Error.INVALID_POINTER;
                 var added = (IndexSearchRecord)db[db.Count - 1];
                 SampleInfo = new[] { new FP_INFO { ID = UserID, FingerID = (byte)added.FingerID, SampleNumber = (byte)added.SampleNumber } };
                 return Error.NONE;

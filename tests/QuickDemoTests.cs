@@ -31,8 +31,13 @@ public class QuickDemoTests : IDisposable
         Assert.Contains("SLAP 4 RIGHT", Combo("cmbObjectToScan").Items.Cast<string>());
 
         Combo("cmbDeviceType").SelectedIndex = 1;
-        Assert.DoesNotContain("SLAP 4 RIGHT", Combo("cmbObjectToScan").Items.Cast<string>());
-        Assert.Contains("SLAP 2 INDEXES", Combo("cmbObjectToScan").Items.Cast<string>());
+        var objects = Combo("cmbObjectToScan").Items.Cast<string>().ToList();
+        Assert.DoesNotContain("SLAP 4 RIGHT", objects);
+        Assert.Contains("SLAP 2 INDEXES", objects);
+        Assert.Equal(objects.Count, objects.Distinct().Count());
+        BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetScannableTypes(out uint mask);
+        Assert.Equal(Enumerable.Range(0, 32).Where(i => (mask & (1u << i)) != 0)
+            .Sum(i => { BioSCAN10_NET_Util.BioSCAN10_NET_GetObjectsToScanListFromObjectType(1u << i, out string[] names); return names.Length; }), objects.Count);
         Assert.Empty(FormDriver.Messages);
     }
 

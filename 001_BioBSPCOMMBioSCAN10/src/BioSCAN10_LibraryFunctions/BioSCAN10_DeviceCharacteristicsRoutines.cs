@@ -597,6 +597,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 #endregion
 
                 #region ALLOCATE MEMORY
+                Array.Clear(ObjToScanList, 0, ObjToScanList.Length);
                 int cnt = 0;
 
                 for (int i = 0; i < 32; i++)

@@ -145,5 +145,13 @@ public class BioBSPTests
         Assert.Equal("Device is not opened", bsp.ErrorDescription);
         bsp.ImportImage(10, 10, new byte[5]);
         Assert.NotEqual(0, bsp.ErrorCode);
+
+        bsp.Open(-1);
+        Assert.NotEqual(0, bsp.ErrorCode);
+        bsp.SetProperty_WindowOption(1, 2);
+        Assert.Equal(0, bsp.ErrorCode);
+        bsp.Open(-1);
+        Assert.Equal(2, bsp.get_WindowOption(1));
+        Assert.Equal(0, bsp.ErrorCode);
     }
 }

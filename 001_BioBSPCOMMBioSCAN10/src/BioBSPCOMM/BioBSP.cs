@@ -249,13 +249,13 @@ namespace BioBSPCOMM
         public void SetProperty_DisableFingerForEnroll(int nFingerID, int newVal)
         {
             this.objExtraction.SetProperty_DisableFingerForEnroll(nFingerID, newVal);
-            ErrCode = objDevice.ErrorCode;
+            ErrCode = objExtraction.ErrorCode;
         }
 
         public void SetProperty_WindowOption(int nOption, int newVal)
         {
             this.objExtraction.SetProperty_WindowOption(nOption, newVal);
-            ErrCode = objDevice.ErrorCode;
+            ErrCode = objExtraction.ErrorCode;
         }
 
         public int WindowStyle
@@ -296,7 +296,7 @@ namespace BioBSPCOMM
         {
             int nDisableFinger = 0;
             nDisableFinger = this.objExtraction.get_DisableFingerForEnroll(nFingerID);
-            ErrCode = objDevice.ErrorCode;
+            ErrCode = objExtraction.ErrorCode;
             return nDisableFinger;
         }
 
@@ -440,7 +440,7 @@ namespace BioBSPCOMM
         {
             int nWindOpt = 0;
             nWindOpt = this.objExtraction.get_WindowOption(nOption);
-            ErrCode = objDevice.ErrorCode;
+            ErrCode = objExtraction.ErrorCode;
             return nWindOpt;
         }
 

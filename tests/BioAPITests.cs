@@ -88,6 +88,9 @@ public class BioAPITests
         Assert.Equal(0u, api.CreateTemplate(processed, stored, out T.HFIR merged, null));
         api.GetHeaderFromHandle(merged, out T.FIR_HEADER header);
         Assert.Equal((ushort)T.FIR_PURPOSE.ENROLL, header.Purpose);
+        Assert.Equal(0u, api.Enroll(null, out T.HFIR again, new T.FIR_PAYLOAD { Text = "p4" }, 0, null, null));
+        api.VerifyMatch(same, again, out result, payload);
+        Assert.Equal("p4", payload.Text);
         api.GetQualityInfo(input, null, out T.QUALITY_INFO_0 quality);
         Assert.InRange(quality.Quality[0], 1, 100);
         Assert.Equal((uint)BioAPI.Error.INVALID_HANDLE, api.VerifyMatch(new T.HFIR(), stored, out result, null));

@@ -172,7 +172,7 @@ namespace NITGEN.SDK.NBioBSP
         /// <summary>Enrolls again over a stored template: the new template merges both.</summary>
         public uint Enroll(object StoredTemplate, out Type.HFIR NewTemplate, Type.FIR_PAYLOAD Payload, int Timeout, Type.HFIR AuditData, Type.WINDOW_OPTION WindowOption)
         {
-            uint ret = CaptureInto(Type.FIR_PURPOSE.ENROLL, out NewTemplate, AuditData, null, true);
+            uint ret = CaptureInto(Type.FIR_PURPOSE.ENROLL, out NewTemplate, AuditData, PayloadBytes(Payload), true);
             return ret != Error.NONE || StoredTemplate == null ? ret : CreateTemplate(NewTemplate, StoredTemplate, out NewTemplate, Payload);
         }
 
@@ -240,7 +240,7 @@ namespace NITGEN.SDK.NBioBSP
             return fir == null ? Error.INVALID_HANDLE : Error.NONE;
         }
 
-        /// <summary>Quality of each finger in the FIR, from the audit image when one is given.</summary>
+        /// <summary>Quality of each finger in the FIR, as its header holds it; the audit data is not read.</summary>
         public uint GetQualityInfo(Type.INPUT_FIR CapturedFIR, Type.INPUT_FIR CapturedAudit, out Type.QUALITY_INFO_0 QualityInfo)
         {
             byte[] fir = BytesOf(CapturedFIR);

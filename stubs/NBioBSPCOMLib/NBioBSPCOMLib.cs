@@ -432,7 +432,14 @@ namespace NBioBSPCOMLib
         public void Capture(int nPurpose) { Adopt(r.CaptureFIR(nPurpose, null, false), r); }
         public void CaptureEx(int nPurpose, object storedFIR, int nMatchType) { Adopt(r.CaptureFIR(nPurpose, null, false), r); }
         public void RollCapture(int nPurpose) { Adopt(r.CaptureFIR(nPurpose, null, false), r); }
-        public void Enroll(object payload, object storedFIR) { Adopt(r.CaptureFIR(3, NBioBSPClass.BytesOf(payload), true), r); }
+        /// <summary>Enrolls; over a stored FIR, the new template merges both through FPData's CreateTemplate.</summary>
+        public void Enroll(object payload, object storedFIR)
+        {
+            if (!Adopt(r.CaptureFIR(3, NBioBSPClass.BytesOf(payload), true), r) || NBioBSPClass.BytesOf(storedFIR) == null) return;
+            var fpData = (FPDataClass)r.FPData;
+            fpData.CreateTemplate(r.LastFIR, storedFIR, payload);
+            Adopt(fpData.ErrorCode == NONE, fpData);
+        }
 
         public object FIR { get { return r.LastFIR; } }
         public int FIRLength { get { return r.LastFIR == null ? 0 : r.LastFIR.Length; } }

@@ -138,28 +138,60 @@ public class SampleTests : IDisposable
         Assert.Empty(FormDriver.Messages);
     }
 
-    [Fact]
-    public void SaveWritesTheImageAndAHalfSizeCopy()
+    // Runs the chosen object's capture in the acquisition dialog to its automatic stop, then closes the dialog.
+    BioSCAN10_AcquisitionRoutines AcquireUntilAutoStop()
     {
-        form.cmbObjectToScan.SelectedItem = "ROLL RIGHT THUMB";
         var acquisition = FormDriver.Get<BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines");
         var dialog = new AcquisitionForm(form, acquisition, FormDriver.Get<BioSCAN10_ScanSettingsRoutines>(form, "objScanSettingsRoutines"));
         dialog.Show();
         Assert.True(FormDriver.PumpUntil(() => !acquisition.ACQUISITION_END));
         Assert.True(FormDriver.PumpUntil(() => acquisition.ACQUISITION_END && acquisition.STOP_TYPE == "AUTO STOP"));
         dialog.Close();
+        return acquisition;
+    }
 
-        string path = Path.Combine(Path.GetTempPath(), "sample-test.bmp");
+    // Saves the image and its 500 DPI copy, checks their sizes and that the copy's pixel at (x/2, y/2) averages
+    // the image's 2 x 2 pixels at (x, y); returns the image's pixel value at (x, y).
+    byte SaveWithAHalfSizeCopy(string name, Size size, int x, int y)
+    {
+        string path = Path.Combine(Path.GetTempPath(), name);
         var images = FormDriver.Get<BioSCAN10_ImageProcessingUtilities>(form, "objImageProcessingUtilities");
         images.BioSCAN10_SaveAcquiredImage(path);
         images.BioSCAN10_ConvertImageFrom1000to500DPI(path + "(500DPI)");
         using (var full = new Bitmap(path))
         using (var half = new Bitmap(path + "(500DPI)"))
         {
-            Assert.Equal(new Size(800, 800), full.Size);
-            Assert.Equal(new Size(400, 400), half.Size);
-            Color a = full.GetPixel(400, 400), b = full.GetPixel(401, 400), c = full.GetPixel(400, 401), d = full.GetPixel(401, 401);
-            Assert.InRange(half.GetPixel(200, 200).R, (a.R + b.R + c.R + d.R) / 4 - 1, (a.R + b.R + c.R + d.R) / 4 + 1);
+            Assert.Equal(size, full.Size);
+            Assert.Equal(new Size(size.Width / 2, size.Height / 2), half.Size);
+            Color a = full.GetPixel(x, y), b = full.GetPixel(x + 1, y), c = full.GetPixel(x, y + 1), d = full.GetPixel(x + 1, y + 1);
+            Assert.InRange(half.GetPixel(x / 2, y / 2).R, (a.R + b.R + c.R + d.R) / 4 - 1, (a.R + b.R + c.R + d.R) / 4 + 1);
+            return a.R;
         }
+    }
+
+    [Fact]
+    public void SaveWritesTheImageAndAHalfSizeCopy()
+    {
+        form.cmbObjectToScan.SelectedItem = "ROLL RIGHT THUMB";
+        AcquireUntilAutoStop();
+        SaveWithAHalfSizeCopy("sample-test.bmp", new Size(800, 800), 400, 400);
+    }
+
+    [Fact]
+    public void AClippedImageWithAnyEvenWidthIsHandedBackTheSameTwiceAndSavedWithItsHalfSizeCopy()
+    {
+        form.cmbObjectToScan.SelectedItem = "ROLL RIGHT THUMB";
+        form.chkClipEnable.Checked = true;
+        form.txtClipRegionSizeX.Text = "202";
+        Control<TextBox>("txtClipRegionSizeY").Text = "700";
+        var acquisition = AcquireUntilAutoStop();
+        Assert.Empty(FormDriver.Messages);
+        Assert.Equal(new Size(202, 700), form.pbAcquiredImage.Image.Size);
+        Func<string> diagonal = () => string.Join(",", Enumerable.Range(0, 200).Select(i => ((Bitmap)form.pbAcquiredImage.Image).GetPixel(i, i + 50).R));
+        string shown = diagonal();
+        acquisition.BioSCAN10_GetLastAcquisitionImage(form.pbAcquiredImage.Handle.ToInt64());
+        Assert.Equal(shown, diagonal());
+
+        Assert.Equal(shown.Split(',')[100], SaveWithAHalfSizeCopy("sample-clip-test.bmp", new Size(202, 700), 100, 150).ToString());
     }
 }

@@ -321,6 +321,7 @@ int GBMSAPI_StartAcquisition(u32 object, u32 options, Callback callback, void *p
     if (ImageSize(type, flat, 0, &sx, &sy) != NO_ERROR) return OBJECT_TYPE_NOT_SUPPORTED;
     ObjectType = type; Options = options; Notify = callback; NotifyParameters = parameters;
     AcquiredFrames = LostFrames = 0; Phase = 0; AutoCaptureBlocked = 0;
+    ClipW = ClipH = 0; /* a clipping region lasts one acquisition: callers set it again on the started event */
     StopRequested = PreviewStopRequested = 0;
     Running = 1;
     if (pthread_create(&Thread, NULL, Acquire, NULL) != 0) { Running = 0; return MEMORY_ALLOCATION; }

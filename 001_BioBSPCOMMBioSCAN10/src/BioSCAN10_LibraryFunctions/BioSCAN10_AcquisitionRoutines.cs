@@ -158,6 +158,11 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                             BioSCAN10_NET_Globals.LastFrameSizeX, BioSCAN10_NET_Globals.LastFrameSizeY,
                                             BioSCAN10_NET_Globals.ClippingRegionPosX, BioSCAN10_NET_Globals.ClippingRegionPosY, wImageImageWidth, wImageImageHeight);
                     System.Runtime.InteropServices.Marshal.Copy(ImageBuffer, 0, StreamBuffer, ImageBuffer.Length);
+                    // The buffer now holds the clipped frame: its sizes become the frame's and the region starts at its corner,
+                    // so another call, the save and the 500 DPI copy read it as it is.
+                    BioSCAN10_NET_Globals.LastFrameSizeX = wImageImageWidth;
+                    BioSCAN10_NET_Globals.LastFrameSizeY = wImageImageHeight;
+                    BioSCAN10_NET_Globals.ClippingRegionPosX = BioSCAN10_NET_Globals.ClippingRegionPosY = 0;
                 }
                 else
                 {
@@ -165,7 +170,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     wImageImageHeight = BioSCAN10_NET_Globals.LastFrameSizeY;
                 }
                 
-                bmp = new Bitmap(wImageImageWidth, wImageImageHeight, wImageImageWidth, PixelFormat.Format8bppIndexed, StreamBuffer);
+                bmp = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(StreamBuffer, wImageImageWidth, wImageImageHeight);
                 ColorPalette tempPalette;
                 tempPalette = bmp.Palette;
                 for (int i = 0; i < tempPalette.Entries.Length; i++)

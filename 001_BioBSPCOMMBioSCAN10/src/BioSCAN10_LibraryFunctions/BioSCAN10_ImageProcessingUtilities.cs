@@ -15,7 +15,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 //Precondition-> To be called only once either Acqu / vf or ebs has been received.//
 
                 IntPtr LastFrameBuffer = (BioSCAN10_NET_Globals.LastEventInfo & (uint)BioSCAN10_Defines.BioSCAN10_NET_Flags.IS_PREVIEW_BUFFER_MASK) == 0 ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
-                Bitmap LastImageBuffer = new Bitmap(BioSCAN10_NET_Globals.LastFrameSizeX, BioSCAN10_NET_Globals.LastFrameSizeY, BioSCAN10_NET_Globals.LastFrameSizeX, PixelFormat.Format8bppIndexed, LastFrameBuffer);
+                Bitmap LastImageBuffer = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(LastFrameBuffer, BioSCAN10_NET_Globals.LastFrameSizeX, BioSCAN10_NET_Globals.LastFrameSizeY);
 
                 ColorPalette cp = LastImageBuffer.Palette;
                 for (int i = 0; i < cp.Entries.Length; i++)
@@ -37,6 +37,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 string FileName = dlgSaveFile.FileName;
 
                 LastImageBuffer.Save(FileName, ImageFormat.Bmp);
+                LastImageBuffer.Dispose();
                 MessageBox.Show("Image has been saved successfully", "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -72,7 +73,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     ImageHeight = BioSCAN10_NET_Globals.LastFrameSizeY;
                 }
                 
-                LastImageBuffer = new Bitmap(ImageWidth,ImageHeight, ImageWidth, PixelFormat.Format8bppIndexed, LastFrameBuffer);
+                LastImageBuffer = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(LastFrameBuffer, ImageWidth, ImageHeight);
 
                 ColorPalette cp = LastImageBuffer.Palette;
                 for (int i = 0; i < cp.Entries.Length; i++)
@@ -82,6 +83,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 LastImageBuffer.Palette = cp;
 
                 LastImageBuffer.Save(FileName, ImageFormat.Bmp);
+                LastImageBuffer.Dispose();
                 MessageBox.Show("Image has been saved successfully", "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -98,7 +100,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                 IntPtr LastFrameBuffer = (BioSCAN10_NET_Globals.LastEventInfo & (uint)BioSCAN10_Defines.BioSCAN10_NET_Flags.IS_PREVIEW_BUFFER_MASK) == 0 ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
 
-                Bitmap LastImageBuffer = new Bitmap(BioSCAN10_NET_Globals.LastFrameSizeX, BioSCAN10_NET_Globals.LastFrameSizeY, BioSCAN10_NET_Globals.LastFrameSizeX, PixelFormat.Format8bppIndexed, LastFrameBuffer);
+                Bitmap LastImageBuffer = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(LastFrameBuffer, BioSCAN10_NET_Globals.LastFrameSizeX, BioSCAN10_NET_Globals.LastFrameSizeY);
 
                 byte[] LastImage = new byte[BioSCAN10_NET_Globals.LastFrameSizeX * BioSCAN10_NET_Globals.LastFrameSizeY];
                 if (LastImage == null)
@@ -128,7 +130,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                 Marshal.Copy(NewLastImage, 0, HPValue, NewLastImage.Length);
 
-                Bitmap Image = new Bitmap(BioSCAN10_NET_Globals.LastFrameSizeX / 2, BioSCAN10_NET_Globals.LastFrameSizeY / 2, BioSCAN10_NET_Globals.LastFrameSizeX / 2, PixelFormat.Format8bppIndexed, HPValue);
+                Bitmap Image = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(HPValue, BioSCAN10_NET_Globals.LastFrameSizeX / 2, BioSCAN10_NET_Globals.LastFrameSizeY / 2);
+                Marshal.FreeHGlobal(HPValue);
 
                 ColorPalette cp = Image.Palette;
                 for (int i = 0; i < cp.Entries.Length; i++)
@@ -138,6 +141,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 Image.Palette = cp;
 
                 Image.Save(FileName, ImageFormat.Bmp);
+                Image.Dispose();
+                LastImageBuffer.Dispose();
                 MessageBox.Show("500DPI Image has been saved successfully", "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

@@ -1,11 +1,14 @@
 /*
  * Turns the library's numbers into the texts the programs show and back: error messages, scanner
- * names, object names, scannable type names, diagnostic and auto-capture phase strings; and cuts
- * the clipping region out of a frame.
+ * names, object names, scannable type names, diagnostic and auto-capture phase strings; cuts
+ * the clipping region out of a frame and makes a bitmap of a frame.
  */
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using BioBSPCOMM.BioSCAN10.BioSCAN10_Defines;
 
 namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
@@ -155,6 +158,22 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 Array.Copy(Image, (PosY + y) * SizeX + PosX, Region, y * Width, CopyWidth);
             }
             return Region;
+        }
+
+        // An 8 bpp bitmap with its own copy of a Width x Height frame whose rows lie one after another:
+        // a bitmap laid over the frame itself would need Width to be a multiple of 4.
+        public static Bitmap BioSCAN10_NET_FrameToBitmap(IntPtr Frame, int Width, int Height)
+        {
+            Bitmap Image = new Bitmap(Width, Height, PixelFormat.Format8bppIndexed);
+            BitmapData Data = Image.LockBits(new Rectangle(0, 0, Width, Height), ImageLockMode.WriteOnly, PixelFormat.Format8bppIndexed);
+            byte[] Row = new byte[Width];
+            for (int y = 0; y < Height; y++)
+            {
+                Marshal.Copy(new IntPtr(Frame.ToInt64() + (long)y * Width), Row, 0, Width);
+                Marshal.Copy(Row, 0, new IntPtr(Data.Scan0.ToInt64() + (long)y * Data.Stride), Width);
+            }
+            Image.UnlockBits(Data);
+            return Image;
         }
     }
 }

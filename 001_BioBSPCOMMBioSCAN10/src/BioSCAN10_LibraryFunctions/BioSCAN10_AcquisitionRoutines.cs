@@ -549,6 +549,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             try
             {
                 IntPtr cPtr = (System.IntPtr)PictureBoxHandle;
+                if (PrivatePicturebox != null) PrivatePicturebox.Paint -= new PaintEventHandler(PrivatePicturebox_Paint);
                 PrivatePicturebox = (PictureBox)System.Windows.Forms.PictureBox.FromHandle(cPtr); 
 	
                 PrivatePicturebox.Paint += new PaintEventHandler(PrivatePicturebox_Paint);
@@ -738,6 +739,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     float height = BioSCAN10_NET_Globals.ClippingRegionSizeY * imageYDrawingProportion;
                     Pen myPen = new Pen(Color.Blue, 3);
                     e.Graphics.DrawRectangle(myPen, posX, posY, width, height);
+                    myPen.Dispose();
                 }
 
                 if (DrawRollInfo == true)
@@ -767,6 +769,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                             }
                         }
+                        myPen1.Dispose();
+                        myPen2.Dispose();
                     }
                 }
             }

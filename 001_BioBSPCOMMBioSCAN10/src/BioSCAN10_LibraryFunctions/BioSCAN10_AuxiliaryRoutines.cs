@@ -207,8 +207,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                 if (ros != null)
                 {
-                    ros.Write(ImageArray, 0, ImageArray.Length);
-                    ros.Close();
+                    try { ros.Write(ImageArray, 0, ImageArray.Length); }
+                    finally { ros.Close(); }
                     MessageBox.Show("Image saved in "+FileName, "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else

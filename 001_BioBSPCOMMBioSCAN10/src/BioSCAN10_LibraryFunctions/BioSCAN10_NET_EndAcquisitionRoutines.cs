@@ -8,10 +8,11 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
     {
         public static int BioSCAN10_NET_ImageFinalization(byte[] FrameToFinalize)
         {
+            IntPtr NativeFrame = IntPtr.Zero;
             try
             {
                 // Unmanaged memory for takin in byte[] FrameToFinalize
-                IntPtr NativeFrame = Marshal.AllocHGlobal(FrameToFinalize.Length);
+                NativeFrame = Marshal.AllocHGlobal(FrameToFinalize.Length);
 
                 // Check that this unmanaged memory is allocated
                 if (NativeFrame == IntPtr.Zero)
@@ -28,9 +29,6 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 // Copy resulting image from unmanaged memory to input array
                 Marshal.Copy(NativeFrame, FrameToFinalize, 0, FrameToFinalize.Length);
 
-                // Free unmanaged memory
-                Marshal.FreeHGlobal(NativeFrame);
-
                 return ReturnValue;
             }
             catch (Exception exception)
@@ -38,12 +36,18 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_ImageFinalization: " + exception.Message;
                 return 255;
             }
+            finally
+            {
+                // Free unmanaged memory
+                Marshal.FreeHGlobal(NativeFrame);
+            }
         }
         
         public static int BioSCAN10_NET_ColorReconstruction(byte[] MonochromeImage, int SizeX,
             int SizeY, out byte[] ColorImage, double RedKoef, double GreenKoef,
             double BlueKoef)
         {
+            IntPtr OutputColorSourceImage = IntPtr.Zero, InputMonochromeSourceImage = IntPtr.Zero;
             try
             {
                 // Check input parameters on possible errors
@@ -54,9 +58,9 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 // Allocate unmanaged memory for output color image
-                IntPtr OutputColorSourceImage = Marshal.AllocHGlobal(3 * SizeX * SizeY);
+                OutputColorSourceImage = Marshal.AllocHGlobal(3 * SizeX * SizeY);
                 // Unmanaged memory for input monochrome image
-                IntPtr InputMonochromeSourceImage = Marshal.AllocHGlobal(MonochromeImage.Length);
+                InputMonochromeSourceImage = Marshal.AllocHGlobal(MonochromeImage.Length);
 
                 if ( (InputMonochromeSourceImage == IntPtr.Zero) || (OutputColorSourceImage == IntPtr.Zero) )
                 {
@@ -90,10 +94,6 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     ColorImage = null;
                 }
 
-                // Free unmanaged memory
-                Marshal.FreeHGlobal(InputMonochromeSourceImage);
-                Marshal.FreeHGlobal(OutputColorSourceImage);
-                
                 return ReturnValue;
             }
             catch (Exception exception)
@@ -101,6 +101,12 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_ColorReconstruction: " + exception.Message;
                 ColorImage = null;
                 return 255;
+            }
+            finally
+            {
+                // Free unmanaged memory
+                Marshal.FreeHGlobal(InputMonochromeSourceImage);
+                Marshal.FreeHGlobal(OutputColorSourceImage);
             }
         }
 
@@ -130,7 +136,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 uint SizeX;
                 uint SizeY;
-                BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(1u,
+                int SizeError = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(1u,
                     false, false, out SizeX, out SizeY);
                 
                 IntPtr NativeMarkerFrame = IntPtr.Zero;
@@ -138,6 +144,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 int ReturnValue = BioSCAN10_NET_DLL_WRAPPER.BioSCAN10_ROLL_GetCompositeImageInfo(out RolledArtefactSize,
                     ref NativeMarkerFrame, ref NativeNotWipedArtefactFrame, out CompositeFingerprintSize,
                     out CompositeFingerprintContrast, out FlatFingerprintSize);
+                if (ReturnValue == 0) ReturnValue = SizeError;
                 
                 if (ReturnValue == 0)
                 {

@@ -130,29 +130,33 @@ namespace BioBSPCOMM
         }
         private string ErroDesc()
         {
-            if (this.objDevice.ErrorCode != 0)
+            if (this.objDevice.ErrorCode == ErrCode)
             {
                 return this.objDevice.ErrorDescription;
             }
-            else if (this.objExtraction.ErrorCode != 0)
+            else if (this.objExtraction.ErrorCode == ErrCode)
             {
                 return this.objExtraction.ErrorDescription;
             }
-            else if (this.objMatch.ErrorCode != 0)
+            else if (this.objMatch.ErrorCode == ErrCode)
             {
                 return this.objMatch.ErrorDescription;
             }
-            else if (this.objFP.ErrorCode != 0)
+            else if (this.objFP.ErrorCode == ErrCode)
             {
                 return this.objFP.ErrorDescription;
             }
-            else if (this.objIndexSearch.ErrorCode != 0)
+            else if (this.objIndexSearch.ErrorCode == ErrCode)
             {
                 return this.objIndexSearch.ErrorDescription;
             }
-            else if (this.objImage.ErrorCode != 0)
+            else if (this.objImage.ErrorCode == ErrCode)
             {
                 return this.objImage.ErrorDescription;
+            }
+            else if (this.objBSP.ErrorCode == ErrCode)
+            {
+                return this.objBSP.ErrorDescription;
             }
             return " ";
         
@@ -273,7 +277,7 @@ namespace BioBSPCOMM
         public void WriteData(int nIndex, int nData)
         {
             this.objDevice.WriteData(nIndex, nData);
-         
+            ErrCode = objDevice.ErrorCode;
         }
 
         public int get_Brightness(int nDeviceID)

@@ -159,7 +159,8 @@ namespace BioSCAN10_QuickDemo
             try
             {
                 // Both buttons stay disabled while a capture runs. They are re-enabled only when
-                // the timer sees ACQUISITION_END, or when the options cannot be set.
+                // the timer sees ACQUISITION_END, when the options cannot be set, or when the start
+                // or a poll throws.
                 btnAcquireImage.Enabled = false;
                 btnSaveImage.Enabled = false;
 
@@ -198,6 +199,8 @@ namespace BioSCAN10_QuickDemo
             }
             catch (Exception ex)
             {
+                btnAcquireImage.Enabled = true;
+                btnSaveImage.Enabled = true;
                 MessageBox.Show("btnAcquireImage_Click\n" + ex.Message,
                                 "Exception",
                                 MessageBoxButtons.OK,
@@ -239,6 +242,11 @@ namespace BioSCAN10_QuickDemo
             }
             catch (Exception ex)
             {
+                // Stopped before the message box, whose wait would otherwise let the timer tick
+                // and fail again.
+                objMyTimer.Stop();
+                btnAcquireImage.Enabled = true;
+                btnSaveImage.Enabled = true;
                 MessageBox.Show("objMyTimer_Tick\n" + ex.Message,
                                 "Exception",
                                 MessageBoxButtons.OK,
@@ -268,10 +276,12 @@ namespace BioSCAN10_QuickDemo
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Information
                                    );
+                    objSaveFileDialog.Dispose();
                     return;
                 }
 
                 String strPath = objSaveFileDialog.FileName;
+                objSaveFileDialog.Dispose();
 
                 objImageProcessingUtilities.BioSCAN10_SaveAcquiredImage(strPath);
             }

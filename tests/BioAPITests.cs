@@ -39,6 +39,7 @@ public class BioAPITests
         Assert.Equal((uint)BioAPI.Error.DEVICE_NOT_OPENED, api.CheckFinger(out bool finger));
 
         Opened();
+        new BioAPI();
         Assert.Equal(device, api.GetOpenedDeviceID());
         api.GetDeviceInfo(device, out T.DEVICE_INFO_0 info);
         info.Brightness = 20;

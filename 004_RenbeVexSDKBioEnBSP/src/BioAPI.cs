@@ -4,7 +4,7 @@ namespace RenbeVex.SDK.BioEnBSP
 {
     public class BioAPI
     {
-        private static NITGEN.SDK.NBioBSP.NBioAPI BioSDK;
+        private NITGEN.SDK.NBioBSP.NBioAPI BioSDK;
 
         public BioAPI ()
         {
@@ -429,7 +429,7 @@ namespace RenbeVex.SDK.BioEnBSP
             // constructor
             public IndexSearch (BioAPI NBioBSP)
             {
-                BioIndex = new NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch (BioSDK);
+                BioIndex = new NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch (NBioBSP.BioSDK);
             }
             
             private void FreeFir(NITGEN.SDK.NBioBSP.NBioAPI.Type.FIR CapturedFIR, NITGEN.SDK.NBioBSP.NBioAPI.Type.HFIR CapturedFIR1, NITGEN.SDK.NBioBSP.NBioAPI.Type.FIR_TEXTENCODE CapturedFIR2)
@@ -557,7 +557,7 @@ namespace RenbeVex.SDK.BioEnBSP
             // constructor
             public NSearch (BioAPI NBioBSP)
             {
-                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = new NITGEN.SDK.NBioBSP.NBioAPI ();
+                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = NBioBSP.BioSDK;
                 BioNSearch = new NITGEN.SDK.NBioBSP.NBioAPI.NSearch (bioBSP);
             }
             
@@ -700,7 +700,7 @@ namespace RenbeVex.SDK.BioEnBSP
             // constructor
             public Export (BioAPI NBioBSP)
             {
-                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = new NITGEN.SDK.NBioBSP.NBioAPI ();
+                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = NBioBSP.BioSDK;
                 BioExport = new NITGEN.SDK.NBioBSP.NBioAPI.Export (bioBSP);
             }
             

@@ -136,6 +136,15 @@ public class SampleTests : IDisposable
         Assert.Equal("800", Control<TextBox>("txtImageSizeX").Text);
         Assert.NotEqual("0", Control<TextBox>("txtContrast").Text);
         Assert.Empty(FormDriver.Messages);
+
+        // Closed while a capture without auto-capture still runs: its polling ends with the window.
+        form.chkAutoCapture.Checked = false;
+        dialog = new AcquisitionForm(form, FormDriver.Get<BioSCAN10_AcquisitionRoutines>(form, "objAcquisitionRoutines"),
+                                     FormDriver.Get<BioSCAN10_ScanSettingsRoutines>(form, "objScanSettingsRoutines"));
+        dialog.Show();
+        Assert.True(FormDriver.PumpUntil(() => FormDriver.Get<TextBox>(dialog, "txtAcquiredFrames").Text.Length > 0 && FormDriver.Get<TextBox>(dialog, "txtAcquiredFrames").Text != "0"));
+        dialog.Close();
+        Assert.False(FormDriver.Get<Timer>(dialog, "objTimer").Enabled);
     }
 
     // Runs the chosen object's capture in the acquisition dialog to its automatic stop, then closes the dialog.

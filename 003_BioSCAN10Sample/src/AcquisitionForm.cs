@@ -4,8 +4,8 @@
  * live capture painted into this form's picture box, and starts a UI timer. Each timer tick pulls
  * the wrapper's latest metrics and messages into the read-only fields, and stops once the wrapper
  * reports that the acquisition has ended. The start/stop button passes control to the wrapper and
- * resumes polling. Closing the form by any means draws the last image into the main window, copies
- * a few metrics across and releases the wrapper's resources.
+ * resumes polling. Closing the form by any means ends the polling, draws the last image into the
+ * main window, copies a few metrics across and releases the wrapper's resources.
  */
 using System;
 using System.Drawing;
@@ -217,6 +217,7 @@ namespace BioSCAN10_Sample
         /// </summary>
         private void AcquisitionForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            objTimer.Dispose();
             try
             {
                 // Sizes are then read from the main picture box's Image, so if it holds no image

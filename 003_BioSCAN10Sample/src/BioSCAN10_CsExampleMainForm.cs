@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -532,7 +533,9 @@ namespace BioSCAN10_Sample
                 AcquisitionForm objAcquisitionForm = new AcquisitionForm(this,objAcquisitionRoutines,objScanSettingsRoutines);
 
 
-                objAcquisitionForm.ShowDialog();
+                // A dialog whose options were refused has closed itself already.
+                if (!objAcquisitionForm.IsDisposed) objAcquisitionForm.ShowDialog();
+                objAcquisitionForm.Dispose();
 
 
                 this.Update();
@@ -591,7 +594,7 @@ namespace BioSCAN10_Sample
 
                         if (MyDialogResult == DialogResult.Yes)
                         {
-                             objImageProcessingUtilities.BioSCAN10_ConvertImageFrom1000to500DPI(fileName+ "(500DPI)");   
+                             objImageProcessingUtilities.BioSCAN10_ConvertImageFrom1000to500DPI(Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName) + "(500DPI)" + Path.GetExtension(fileName)));   
                         }
                     }
 

@@ -594,7 +594,7 @@ namespace BioSCAN10_Sample
 
                         if (MyDialogResult == DialogResult.Yes)
                         {
-                             objImageProcessingUtilities.BioSCAN10_ConvertImageFrom1000to500DPI(Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName) + "(500DPI)" + Path.GetExtension(fileName)));   
+                             objImageProcessingUtilities.BioSCAN10_ConvertImageFrom1000to500DPI(Path.ChangeExtension(fileName, null) + "(500DPI)" + Path.GetExtension(fileName));   
                         }
                     }
 

@@ -1,6 +1,6 @@
 /*
  * The BIOSCAN10_NET_* names that the acquisition routines use, each given the value of the
- * Namespaces.cs constant it stands for. The WAIT_* states match the private WAIT_* constants of
+ * BioSCAN10_NET_Constants.cs constant it stands for. The WAIT_* states match the private WAIT_* constants of
  * BioSCAN10_AcquisitionRoutines.
  */
 using System;

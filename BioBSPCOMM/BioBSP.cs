@@ -124,11 +124,11 @@ namespace BioBSPCOMM
             get
             {
 
-                return ErroDesc();
+                return ErrorDesc();
 
             }
         }
-        private string ErroDesc()
+        private string ErrorDesc()
         {
             if (this.objDevice.ErrorCode == ErrCode)
             {
@@ -314,10 +314,10 @@ namespace BioBSPCOMM
 
         public int get_EnumDeviceBrightness(int nIndex)
         {
-            int nDeviceGain = 0;
-            nDeviceGain = this.objDevice.get_EnumDeviceBrightness(nIndex);
+            int nBrightness = 0;
+            nBrightness = this.objDevice.get_EnumDeviceBrightness(nIndex);
             ErrCode = objDevice.ErrorCode;
-            return nDeviceGain;
+            return nBrightness;
         }
 
         public int get_EnumDeviceContrast(int nIndex)
@@ -338,10 +338,10 @@ namespace BioBSPCOMM
 
         public string get_EnumDeviceDll(int nIndex)
         {
-            string sDis = "";
-            sDis = this.objDevice.get_EnumDeviceDll(nIndex);
+            string sDll = "";
+            sDll = this.objDevice.get_EnumDeviceDll(nIndex);
             ErrCode = objDevice.ErrorCode;
-            return sDis;
+            return sDll;
         }
 
         public int get_EnumDeviceGain(int nIndex)
@@ -418,10 +418,10 @@ namespace BioBSPCOMM
 
         public int get_ImageHeight(int nDeviceID)
         {
-            int nDeviceImageWidth = 0;
-            nDeviceImageWidth = this.objDevice.get_ImageHeight(nDeviceID);
+            int nDeviceImageHeight = 0;
+            nDeviceImageHeight = this.objDevice.get_ImageHeight(nDeviceID);
             ErrCode = objDevice.ErrorCode;
-            return nDeviceImageWidth;
+            return nDeviceImageHeight;
         }
 
         public int get_ImageWidth(int nDeviceID)

@@ -66,13 +66,13 @@ namespace BioSCAN10_QuickDemo
 
                 // If this call returns null, reading Length throws, and the catch below reports it
                 // instead of crashing the form.
-                string[] arrAttchedDevice = objDeviceCharacteristicsRoutines.BioSCAN10_GetAttachedDeviceList();
+                string[] arrAttachedDevice = objDeviceCharacteristicsRoutines.BioSCAN10_GetAttachedDeviceList();
 
                 // With no attached devices the list stays empty, no device is initialized, and the
                 // object list is never filled.
-                if (arrAttchedDevice.Length > 0)
+                if (arrAttachedDevice.Length > 0)
                 {
-                    foreach (string item in arrAttchedDevice)
+                    foreach (string item in arrAttachedDevice)
                     {
                         // Null entries are skipped, so combo positions can differ from array
                         // positions.

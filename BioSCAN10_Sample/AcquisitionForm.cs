@@ -69,7 +69,7 @@ namespace BioSCAN10_Sample
                 // but disabled box leaves it white ("Not requested").
                 if(objCsExampleMainForm.chkAutoCapture.Enabled && objCsExampleMainForm.chkAutoCapture.Checked)
                      lblAutoCaptureAccepted.BackColor = Color.Green;
-                if (objCsExampleMainForm.chkFullRresolutionInPreview.Enabled && objCsExampleMainForm.chkFullRresolutionInPreview.Checked)
+                if (objCsExampleMainForm.chkFullResolutionInPreview.Enabled && objCsExampleMainForm.chkFullResolutionInPreview.Checked)
                     lblFullResolutionPreviewAccepted.BackColor = Color.Green;
                 if (objCsExampleMainForm.chkFlatSingleFingerOnRollArea.Enabled && objCsExampleMainForm.chkFlatSingleFingerOnRollArea.Checked)
                     lblAcquireFlatObjectOnRollAreaAccepted.BackColor = Color.Green;
@@ -86,12 +86,12 @@ namespace BioSCAN10_Sample
                 // unparsed strings, so a disabled but checked box still reaches the wrapper even
                 // though its lamp stays white.
                 objAcquisitionRoutines.FRAME_RATE                        = objCsExampleMainForm.txtFrameRateSet.Text;
-                objAcquisitionRoutines.FLAT_SINGLE_FINGER_ON_ROLL_ARE    = objCsExampleMainForm.chkFlatSingleFingerOnRollArea.Checked;
+                objAcquisitionRoutines.FLAT_SINGLE_FINGER_ON_ROLL_AREA   = objCsExampleMainForm.chkFlatSingleFingerOnRollArea.Checked;
                 objAcquisitionRoutines.AUTO_CAPTURE                      = objCsExampleMainForm.chkAutoCapture.Checked;
                 objAcquisitionRoutines.NO_ROLL_PREVIEW                   = objCsExampleMainForm.chkNoRollPreview.Checked;
                 objAcquisitionRoutines.PEDAL_ROLL_PREVIEW_STOP_MODE      = objCsExampleMainForm.rdbPedalRollPreviewStopMode.Checked;
                 objAcquisitionRoutines.CENTER_ROLL_PREVIEW_STOP_MODE     = objCsExampleMainForm.rdbCenterRollPreviewStopMode.Checked;
-                objAcquisitionRoutines.FULL_RESOLUTION_IN_PREVIEW        = objCsExampleMainForm.chkFullRresolutionInPreview.Checked;
+                objAcquisitionRoutines.FULL_RESOLUTION_IN_PREVIEW        = objCsExampleMainForm.chkFullResolutionInPreview.Checked;
                 objAcquisitionRoutines.HIGH_SPEED                        = objCsExampleMainForm.chkHighSpeed.Checked;
                 objAcquisitionRoutines.STOP_SCREEN_AFTER_ACQUISITION     = objCsExampleMainForm.chkStopScreenAfterAcquisition.Checked;
                 objAcquisitionRoutines.SHOW_CUSTOMIZED_CONTRAST          = objCsExampleMainForm.chkShowCustomizedContrast.Checked;

@@ -108,7 +108,7 @@ namespace BioSCAN10_Sample
             this.lblSelectImageTimeout = new System.Windows.Forms.Label();
             this.chkFlatSingleFingerOnRollArea = new System.Windows.Forms.CheckBox();
             this.chkAutoCapture = new System.Windows.Forms.CheckBox();
-            this.chkFullRresolutionInPreview = new System.Windows.Forms.CheckBox();
+            this.chkFullResolutionInPreview = new System.Windows.Forms.CheckBox();
             this.lblFrameRateSet = new System.Windows.Forms.Label();
             this.txtFrameRateSet = new System.Windows.Forms.TextBox();
             this.lsbObjectToScanImageSize = new System.Windows.Forms.ListBox();
@@ -723,7 +723,7 @@ namespace BioSCAN10_Sample
             this.grbImageScanOptions.Controls.Add(this.lblFrameRateLimits);
             this.grbImageScanOptions.Controls.Add(this.grbRollObjectOptions);
             this.grbImageScanOptions.Controls.Add(this.grbFlatObjectOptions);
-            this.grbImageScanOptions.Controls.Add(this.chkFullRresolutionInPreview);
+            this.grbImageScanOptions.Controls.Add(this.chkFullResolutionInPreview);
             this.grbImageScanOptions.Controls.Add(this.lblFrameRateSet);
             this.grbImageScanOptions.Controls.Add(this.txtFrameRateSet);
             this.grbImageScanOptions.Location = new System.Drawing.Point(8, 115);
@@ -968,15 +968,15 @@ namespace BioSCAN10_Sample
             this.chkAutoCapture.Text = "Auto-Capture";
             this.chkAutoCapture.UseVisualStyleBackColor = true;
             // 
-            // chkFullRresolutionInPreview
+            // chkFullResolutionInPreview
             // 
-            this.chkFullRresolutionInPreview.AutoSize = true;
-            this.chkFullRresolutionInPreview.Location = new System.Drawing.Point(24, 19);
-            this.chkFullRresolutionInPreview.Name = "chkFullRresolutionInPreview";
-            this.chkFullRresolutionInPreview.Size = new System.Drawing.Size(147, 17);
-            this.chkFullRresolutionInPreview.TabIndex = 3;
-            this.chkFullRresolutionInPreview.Text = "Full Resolution in Preview";
-            this.chkFullRresolutionInPreview.UseVisualStyleBackColor = true;
+            this.chkFullResolutionInPreview.AutoSize = true;
+            this.chkFullResolutionInPreview.Location = new System.Drawing.Point(24, 19);
+            this.chkFullResolutionInPreview.Name = "chkFullResolutionInPreview";
+            this.chkFullResolutionInPreview.Size = new System.Drawing.Size(147, 17);
+            this.chkFullResolutionInPreview.TabIndex = 3;
+            this.chkFullResolutionInPreview.Text = "Full Resolution in Preview";
+            this.chkFullResolutionInPreview.UseVisualStyleBackColor = true;
             // 
             // lblFrameRateSet
             // 
@@ -1354,7 +1354,7 @@ namespace BioSCAN10_Sample
         public System.Windows.Forms.Label lblSelectImageTimeout;
         public System.Windows.Forms.CheckBox chkFlatSingleFingerOnRollArea;
         public System.Windows.Forms.CheckBox chkAutoCapture;
-        public System.Windows.Forms.CheckBox chkFullRresolutionInPreview;
+        public System.Windows.Forms.CheckBox chkFullResolutionInPreview;
         public System.Windows.Forms.Label lblFrameRateSet;
         public System.Windows.Forms.TextBox txtFrameRateSet;
         public System.Windows.Forms.ComboBox cmbObjectToScan;

@@ -241,12 +241,12 @@ namespace BioSCAN10_Sample
                 //SCANNABLE_TYPE_LIST
                 lsbScannableObjectTypes.Items.Clear();
 
-                string[] stScnnableTypeList = objDeviceCharacteristicsRoutines.SCANNABLE_TYPE_LIST;
-                if ((stScnnableTypeList != null) && (stScnnableTypeList.Length > 0))
+                string[] stScannableTypeList = objDeviceCharacteristicsRoutines.SCANNABLE_TYPE_LIST;
+                if ((stScannableTypeList != null) && (stScannableTypeList.Length > 0))
                 {
-                    for (int i = 0; i < stScnnableTypeList.Length; i++)
+                    for (int i = 0; i < stScannableTypeList.Length; i++)
                     {
-                        lsbScannableObjectTypes.Items.Add(stScnnableTypeList.GetValue(i));
+                        lsbScannableObjectTypes.Items.Add(stScannableTypeList.GetValue(i));
                     }
                 }
 
@@ -298,11 +298,11 @@ namespace BioSCAN10_Sample
                 // Full Resolution in Preview
                 if (objScanSettingsRoutines.FULL_RESOLUTION_IN_PREVIEW == true)
                 {
-                    chkFullRresolutionInPreview.Enabled = true;
+                    chkFullResolutionInPreview.Enabled = true;
                 }
                 else
                 {
-                    chkFullRresolutionInPreview.Enabled = false;
+                    chkFullResolutionInPreview.Enabled = false;
 
                 }
 

@@ -38,7 +38,7 @@ namespace BioSCAN10_Sample
             this.btnSetFactoryCalibration = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.grbCalibrationImageInfo = new System.Windows.Forms.GroupBox();
-            this.lsbDignostic = new System.Windows.Forms.ListBox();
+            this.lsbDiagnostic = new System.Windows.Forms.ListBox();
             this.label1 = new System.Windows.Forms.Label();
             this.txtImageSizeY = new System.Windows.Forms.TextBox();
             this.lblImageSizeY = new System.Windows.Forms.Label();
@@ -150,7 +150,7 @@ namespace BioSCAN10_Sample
             // 
             // grbCalibrationImageInfo
             // 
-            this.grbCalibrationImageInfo.Controls.Add(this.lsbDignostic);
+            this.grbCalibrationImageInfo.Controls.Add(this.lsbDiagnostic);
             this.grbCalibrationImageInfo.Controls.Add(this.label1);
             this.grbCalibrationImageInfo.Controls.Add(this.txtImageSizeY);
             this.grbCalibrationImageInfo.Controls.Add(this.lblImageSizeY);
@@ -163,13 +163,13 @@ namespace BioSCAN10_Sample
             this.grbCalibrationImageInfo.TabStop = false;
             this.grbCalibrationImageInfo.Text = "Calibration Image Info";
             // 
-            // lsbDignostic
+            // lsbDiagnostic
             // 
-            this.lsbDignostic.FormattingEnabled = true;
-            this.lsbDignostic.Location = new System.Drawing.Point(8, 104);
-            this.lsbDignostic.Name = "lsbDignostic";
-            this.lsbDignostic.Size = new System.Drawing.Size(292, 82);
-            this.lsbDignostic.TabIndex = 27;
+            this.lsbDiagnostic.FormattingEnabled = true;
+            this.lsbDiagnostic.Location = new System.Drawing.Point(8, 104);
+            this.lsbDiagnostic.Name = "lsbDiagnostic";
+            this.lsbDiagnostic.Size = new System.Drawing.Size(292, 82);
+            this.lsbDiagnostic.TabIndex = 27;
             // 
             // label1
             // 
@@ -283,7 +283,7 @@ namespace BioSCAN10_Sample
         private System.Windows.Forms.Button btnSetFactoryCalibration;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.GroupBox grbCalibrationImageInfo;
-        private System.Windows.Forms.ListBox lsbDignostic;
+        private System.Windows.Forms.ListBox lsbDiagnostic;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txtImageSizeY;
         private System.Windows.Forms.Label lblImageSizeY;

@@ -100,7 +100,7 @@ namespace BioSCAN10_Sample
                 }                
                     
                 //Displaying Diagnostic result in ListBox
-                lsbDignostic.Items.Clear();
+                lsbDiagnostic.Items.Clear();
                 btnSave.Enabled = true;
                 if (objAuxiliaryRoutines.CALIBRATION_DIAGNOSTIC_LIST != null)
                 {
@@ -109,7 +109,7 @@ namespace BioSCAN10_Sample
                         // Null entries are skipped rather than added as blank rows.
                         if (diagnosticText != null)
                         {
-                            lsbDignostic.Items.Add(diagnosticText);
+                            lsbDiagnostic.Items.Add(diagnosticText);
                         }                        
                     }
                 }                              

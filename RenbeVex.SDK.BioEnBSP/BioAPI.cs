@@ -23,9 +23,9 @@ namespace RenbeVex.SDK.BioEnBSP
         }
         
         // adjust window of device
-        public UInt32 AdjustDevice (NITGEN.SDK.NBioBSP.NBioAPI.Type.WINDOW_OPTION w_option)
+        public UInt32 AdjustDevice (NITGEN.SDK.NBioBSP.NBioAPI.Type.WINDOW_OPTION WindowOption)
         {
-            return BioSDK.AdjustDevice(w_option); 
+            return BioSDK.AdjustDevice(WindowOption); 
         }
         
         
@@ -427,9 +427,9 @@ namespace RenbeVex.SDK.BioEnBSP
             private NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch BioIndex;
 
             // constructor
-            public IndexSearch (BioAPI NBioBSP)
+            public IndexSearch (BioAPI bioAPI)
             {
-                BioIndex = new NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch (NBioBSP.BioSDK);
+                BioIndex = new NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch (bioAPI.BioSDK);
             }
             
             private void FreeFir(NITGEN.SDK.NBioBSP.NBioAPI.Type.FIR CapturedFIR, NITGEN.SDK.NBioBSP.NBioAPI.Type.HFIR CapturedFIR1, NITGEN.SDK.NBioBSP.NBioAPI.Type.FIR_TEXTENCODE CapturedFIR2)
@@ -440,24 +440,24 @@ namespace RenbeVex.SDK.BioEnBSP
             }
 
             // add data in DB
-            public UInt32 AddFIR (NITGEN.SDK.NBioBSP.NBioAPI.Type.FIR CapturedFIR1, UInt32 UserID, out NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch.FP_INFO[] SampleInfo1)
+            public UInt32 AddFIR (NITGEN.SDK.NBioBSP.NBioAPI.Type.FIR CapturedFIR, UInt32 UserID, out NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch.FP_INFO[] SampleInfo)
             {
-                return BioIndex.AddFIR (CapturedFIR1, UserID, out SampleInfo1);
+                return BioIndex.AddFIR (CapturedFIR, UserID, out SampleInfo);
             }
-            public UInt32 AddFIR (NITGEN.SDK.NBioBSP.NBioAPI.Type.FIR_TEXTENCODE CapturedFIR2, UInt32 UserID, out NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch.FP_INFO[] SampleInfo2)
+            public UInt32 AddFIR (NITGEN.SDK.NBioBSP.NBioAPI.Type.FIR_TEXTENCODE CapturedFIR, UInt32 UserID, out NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch.FP_INFO[] SampleInfo)
             {
-                return BioIndex.AddFIR (CapturedFIR2, UserID, out SampleInfo2);
+                return BioIndex.AddFIR (CapturedFIR, UserID, out SampleInfo);
             }
-            public UInt32 AddFIR (NITGEN.SDK.NBioBSP.NBioAPI.Type.HFIR CapturedFIR3, UInt32 UserID, out NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch.FP_INFO[] SampleInfo3)
+            public UInt32 AddFIR (NITGEN.SDK.NBioBSP.NBioAPI.Type.HFIR CapturedFIR, UInt32 UserID, out NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch.FP_INFO[] SampleInfo)
             {
                 UInt32 ret = 0;
-    	        ret = BioIndex.AddFIR(CapturedFIR3, UserID, out SampleInfo3);
-    	        FreeFir(null, CapturedFIR3, null);
+    	        ret = BioIndex.AddFIR(CapturedFIR, UserID, out SampleInfo);
+    	        FreeFir(null, CapturedFIR, null);
                 return ret;
             }
-            public UInt32 AddFIR (NITGEN.SDK.NBioBSP.NBioAPI.Type.INPUT_FIR CapturedFIR4, UInt32 UserID, out NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch.FP_INFO[] SampleInfo4)
+            public UInt32 AddFIR (NITGEN.SDK.NBioBSP.NBioAPI.Type.INPUT_FIR CapturedFIR, UInt32 UserID, out NITGEN.SDK.NBioBSP.NBioAPI.IndexSearch.FP_INFO[] SampleInfo)
             {
-                return BioIndex.AddFIR (CapturedFIR4, UserID, out SampleInfo4);
+                return BioIndex.AddFIR (CapturedFIR, UserID, out SampleInfo);
             }
             
             // check data
@@ -555,9 +555,9 @@ namespace RenbeVex.SDK.BioEnBSP
             private NITGEN.SDK.NBioBSP.NBioAPI.NSearch BioNSearch;
 
             // constructor
-            public NSearch (BioAPI NBioBSP)
+            public NSearch (BioAPI bioAPI)
             {
-                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = NBioBSP.BioSDK;
+                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = bioAPI.BioSDK;
                 BioNSearch = new NITGEN.SDK.NBioBSP.NBioAPI.NSearch (bioBSP);
             }
             
@@ -698,9 +698,9 @@ namespace RenbeVex.SDK.BioEnBSP
             private NITGEN.SDK.NBioBSP.NBioAPI.Export BioExport;
 
             // constructor
-            public Export (BioAPI NBioBSP)
+            public Export (BioAPI bioAPI)
             {
-                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = NBioBSP.BioSDK;
+                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = bioAPI.BioSDK;
                 BioExport = new NITGEN.SDK.NBioBSP.NBioAPI.Export (bioBSP);
             }
             

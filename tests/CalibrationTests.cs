@@ -49,7 +49,7 @@ public class CalibrationTests : IDisposable
         Assert.Equal(0, BioSCAN10_NET_AuxiliaryRoutines.BioSCAN10_NET_SetCalibrationImage(true, dark));
         GetNewImage();
         Assert.NotNull(Control<PictureBox>("pbCalibrationImage").Image);
-        Assert.Equal(new[] { "SCANNER SURFACE NOT NORMA", "SCANNER FAILURE" }, Control<ListBox>("lsbDignostic").Items.Cast<string>());
+        Assert.Equal(new[] { "SCANNER SURFACE NOT NORMA", "SCANNER FAILURE" }, Control<ListBox>("lsbDiagnostic").Items.Cast<string>());
 
         string path = Path.Combine(Path.GetTempPath(), "DactyScan84_SN84A_FLAT");
         FormDriver.Get<BioSCAN10_AuxiliaryRoutines>(form, "objAuxiliaryRoutines").BioSCAN10_SaveRawCalibrationImage(path);

@@ -8,12 +8,6 @@ namespace BioBSPCOMM.BioSCAN10
 
 namespace BioBSPCOMM.BioSCAN10.BioSCAN10_Defines
 {
-    internal class BioSCAN10_NET_Flags
-    {
-        // Event-info bit that is set for a frame of the final acquisition (full resolution buffer), clear for a preview frame.
-        public const uint IS_PREVIEW_BUFFER_MASK = BioSCAN10_NET_EventInfo.BioSCAN10_NET_EI_ACQUISITION_PHASE;
-    }
-
     // Calibration areas, named by the object type whose image size each area has.
     internal class BioSCAN10_NET_AreaIDs
     {

@@ -18,7 +18,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         private const uint WAIT_ACQUISITION_END_STATUS = 16;
 
         public string FRAME_RATE;
-        public bool FLAT_SINGLE_FINGER_ON_ROLL_ARE;
+        public bool FLAT_SINGLE_FINGER_ON_ROLL_AREA;
         public bool AUTO_CAPTURE;
         public bool NO_ROLL_PREVIEW;
         public bool PEDAL_ROLL_PREVIEW_STOP_MODE;
@@ -144,33 +144,33 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 Bitmap bmp = null;
                 IntPtr StreamBuffer = ((BioSCAN10_NET_Globals.LastEventInfo & BioSCAN10_NET_Defines.BIOSCAN10_NET_ACQUISITION_FINAL_PREVIEW_RES_EVENT_MASK) == 0x0000) ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
-                int wImageImageWidth;
-                int wImageImageHeight;
+                int wImageWidth;
+                int wImageHeight;
                 if ( (BioSCAN10_NET_Globals.ClippingRegionPosX >= 0) && (BioSCAN10_NET_Globals.ClippingRegionPosY >= 0) &&
                      (BioSCAN10_NET_Globals.ClippingRegionSizeX != 0) && (BioSCAN10_NET_Globals.ClippingRegionSizeY != 0) )
                 {
                     byte[] OriginalImageBuffer = new byte[BioSCAN10_NET_Globals.LastFrameSizeX * BioSCAN10_NET_Globals.LastFrameSizeY];
                     System.Runtime.InteropServices.Marshal.Copy(StreamBuffer, OriginalImageBuffer, 0, OriginalImageBuffer.Length);
-                    wImageImageWidth = (int)BioSCAN10_NET_Globals.ClippingRegionSizeX;
-                    wImageImageHeight = (int)BioSCAN10_NET_Globals.ClippingRegionSizeY;
+                    wImageWidth = (int)BioSCAN10_NET_Globals.ClippingRegionSizeX;
+                    wImageHeight = (int)BioSCAN10_NET_Globals.ClippingRegionSizeY;
                     
                     byte[] ImageBuffer = BioSCAN10_NET_Util.CutImage(OriginalImageBuffer,
                                             BioSCAN10_NET_Globals.LastFrameSizeX, BioSCAN10_NET_Globals.LastFrameSizeY,
-                                            BioSCAN10_NET_Globals.ClippingRegionPosX, BioSCAN10_NET_Globals.ClippingRegionPosY, wImageImageWidth, wImageImageHeight);
+                                            BioSCAN10_NET_Globals.ClippingRegionPosX, BioSCAN10_NET_Globals.ClippingRegionPosY, wImageWidth, wImageHeight);
                     System.Runtime.InteropServices.Marshal.Copy(ImageBuffer, 0, StreamBuffer, ImageBuffer.Length);
                     // The buffer now holds the clipped frame: its sizes become the frame's and the region starts at its corner,
                     // so another call, the save and the 500 DPI copy read it as it is.
-                    BioSCAN10_NET_Globals.LastFrameSizeX = wImageImageWidth;
-                    BioSCAN10_NET_Globals.LastFrameSizeY = wImageImageHeight;
+                    BioSCAN10_NET_Globals.LastFrameSizeX = wImageWidth;
+                    BioSCAN10_NET_Globals.LastFrameSizeY = wImageHeight;
                     BioSCAN10_NET_Globals.ClippingRegionPosX = BioSCAN10_NET_Globals.ClippingRegionPosY = 0;
                 }
                 else
                 {
-                    wImageImageWidth = BioSCAN10_NET_Globals.LastFrameSizeX;
-                    wImageImageHeight = BioSCAN10_NET_Globals.LastFrameSizeY;
+                    wImageWidth = BioSCAN10_NET_Globals.LastFrameSizeX;
+                    wImageHeight = BioSCAN10_NET_Globals.LastFrameSizeY;
                 }
                 
-                bmp = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(StreamBuffer, wImageImageWidth, wImageImageHeight);
+                bmp = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(StreamBuffer, wImageWidth, wImageHeight);
                 ColorPalette tempPalette;
                 tempPalette = bmp.Palette;
                 for (int i = 0; i < tempPalette.Entries.Length; i++)
@@ -235,7 +235,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                 }
                                 else
                                 {
-                                    if ((objScanSettingsRoutines.FLAT_SINGLE_FINGER_ON_ROLL_AREA == true) && (FLAT_SINGLE_FINGER_ON_ROLL_ARE == true))
+                                    if ((objScanSettingsRoutines.FLAT_SINGLE_FINGER_ON_ROLL_AREA == true) && (FLAT_SINGLE_FINGER_ON_ROLL_AREA == true))
                                     {
                                         Min = 5.0;
                                         Max = 15.0;
@@ -317,7 +317,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     BioSCAN10_NET_Globals.OptionMask |= BioSCAN10_NET_Defines.BIOSCAN10_NET_ENABLE_HIGH_SPEED;
                 }
                 
-                if ((objScanSettingsRoutines.FLAT_SINGLE_FINGER_ON_ROLL_AREA == true) && (FLAT_SINGLE_FINGER_ON_ROLL_ARE == true))
+                if ((objScanSettingsRoutines.FLAT_SINGLE_FINGER_ON_ROLL_AREA == true) && (FLAT_SINGLE_FINGER_ON_ROLL_AREA == true))
                 {
                     BioSCAN10_NET_Globals.OptionMask |= BioSCAN10_NET_Defines.BIOSCAN10_NET_FLAT_SINGLE_FINGER_ON_ROLL_AREA;
                 }
@@ -2127,7 +2127,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         {
             try
             {
-                string[] TempStr = new string[255];
+                string[] DiagnosticStrings = new string[255];
                 prAcquisitionEnd = BioSCAN10_NET_Globals.AcquisitionEnded;
                 if (BioSCAN10_NET_Globals.AcquisitionEnded == false)
                 {
@@ -2165,10 +2165,10 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         List<string> ListDiagString = BioSCAN10_NET_Util.BioSCAN10_NET_GetDiagStringsFromDiagMask(BioSCAN10_NET_Globals.LastDiagnosticValue);
                         if ((ListDiagString != null) && ListDiagString.Count > 0)
                         {
-                            TempStr = new string[ListDiagString.Count];
+                            DiagnosticStrings = new string[ListDiagString.Count];
                             for (int h = 0; h < ListDiagString.Count; h++)
                             {
-                                TempStr[h] = ListDiagString[h];
+                                DiagnosticStrings[h] = ListDiagString[h];
                             }
                         }
 
@@ -2221,16 +2221,16 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         List<string> ListDiagString = BioSCAN10_NET_Util.BioSCAN10_NET_GetDiagStringsFromDiagMask(BioSCAN10_NET_Globals.LastDiagnosticValue);
                         if ((ListDiagString != null) && ListDiagString.Count > 0)
                         {
-                            TempStr = new string[ListDiagString.Count];
+                            DiagnosticStrings = new string[ListDiagString.Count];
                             for (int h = 0; h < ListDiagString.Count; h++)
                             {
-                                TempStr[h] = ListDiagString[h];
+                                DiagnosticStrings[h] = ListDiagString[h];
                             }
                         }
 
                     }
                 }
-                return TempStr;
+                return DiagnosticStrings;
             }
             catch (Exception e)
             {

@@ -96,10 +96,10 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         {
             try
             {
-                uint m_CalibrationImageSx = 0, m_CalibrationImageSy = 0;
-                UInt32 tempAreaID = (UInt32)(IsFlatArea ? BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_AreaIDs.BioSCAN10_NET_AREA_ID_FLAT_CENTRAL :
+                uint CalibrationImageSx = 0, CalibrationImageSy = 0;
+                UInt32 AreaID = (UInt32)(IsFlatArea ? BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_AreaIDs.BioSCAN10_NET_AREA_ID_FLAT_CENTRAL :
                                     BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_AreaIDs.BioSCAN10_NET_AREA_ID_ROLLED_RING);
-                int status = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(tempAreaID, IsFlatArea, false, out m_CalibrationImageSx, out m_CalibrationImageSy);
+                int status = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(AreaID, IsFlatArea, false, out CalibrationImageSx, out CalibrationImageSy);
                 
                 if (status != 0)
                 {
@@ -113,8 +113,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
                 else 
                 {
-                    prCalibrationImageSX = (int)m_CalibrationImageSx;
-                    prCalibrationImageSY = (int)m_CalibrationImageSy;
+                    prCalibrationImageSX = (int)CalibrationImageSx;
+                    prCalibrationImageSY = (int)CalibrationImageSy;
 
                     return true;
                 }
@@ -203,12 +203,12 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                 Marshal.Copy(CalibrationImage, ImageArray, 0, ImageArray.Length);
 
-                FileStream ros = File.Create(FileName + ".raw");
+                FileStream RawFile = File.Create(FileName + ".raw");
 
-                if (ros != null)
+                if (RawFile != null)
                 {
-                    try { ros.Write(ImageArray, 0, ImageArray.Length); }
-                    finally { ros.Close(); }
+                    try { RawFile.Write(ImageArray, 0, ImageArray.Length); }
+                    finally { RawFile.Close(); }
                     MessageBox.Show("Image saved in "+FileName, "Successful", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else

@@ -29,7 +29,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         private static bool prPedalAvailable;
         private static bool prSoundAvailable;
         private static bool prLCDAvailable;
-        private static string prDeviceDerialNumber;
+        private static string prDeviceSerialNumber;
         private static byte prDeviceID;
         private static String prDeviceName;
         private static String prApiVersion;
@@ -179,7 +179,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         {
             get
             {
-                return prDeviceDerialNumber;
+                return prDeviceSerialNumber;
             }
         }
 
@@ -294,7 +294,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                             if (ErrorCode != 0)
                             {
-                                prDeviceDerialNumber = "";
+                                prDeviceSerialNumber = "";
                                 prDeviceID = 0;
                                 prDeviceName = "";
                                 BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrorCode, "BioSCAN10_InitializeDevice:BioSCAN10_NET_SetCurrentDevice");
@@ -303,7 +303,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                             }
                             else
                             {
-                                prDeviceDerialNumber = devSerialNum;
+                                prDeviceSerialNumber = devSerialNum;
                                 prDeviceID = deviceID;
                                 prDeviceName = BioSCAN10_NET_Util.BioSCAN10_NET_GetDevNameFromDevID(prDeviceID);
                             }

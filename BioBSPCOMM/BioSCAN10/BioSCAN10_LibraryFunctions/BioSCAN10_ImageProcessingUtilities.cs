@@ -14,7 +14,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 //Precondition-> To be called only once either Acqu / vf or ebs has been received.//
 
-                IntPtr LastFrameBuffer = (BioSCAN10_NET_Globals.LastEventInfo & (uint)BioSCAN10_Defines.BioSCAN10_NET_Flags.IS_PREVIEW_BUFFER_MASK) == 0 ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
+                IntPtr LastFrameBuffer = (BioSCAN10_NET_Globals.LastEventInfo & BioSCAN10_Defines.BioSCAN10_NET_Defines.BIOSCAN10_NET_ACQUISITION_FINAL_PREVIEW_RES_EVENT_MASK) == 0 ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
                 Bitmap LastImageBuffer = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(LastFrameBuffer, BioSCAN10_NET_Globals.LastFrameSizeX, BioSCAN10_NET_Globals.LastFrameSizeY);
 
                 ColorPalette cp = LastImageBuffer.Palette;
@@ -58,7 +58,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 Bitmap LastImageBuffer = null;
                 //Precondition-> To be called only once either Acqu / vf or ebs has been received.//
 
-                IntPtr LastFrameBuffer = (BioSCAN10_NET_Globals.LastEventInfo & (uint)BioSCAN10_Defines.BioSCAN10_NET_Flags.IS_PREVIEW_BUFFER_MASK) == 0 ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
+                IntPtr LastFrameBuffer = (BioSCAN10_NET_Globals.LastEventInfo & BioSCAN10_Defines.BioSCAN10_NET_Defines.BIOSCAN10_NET_ACQUISITION_FINAL_PREVIEW_RES_EVENT_MASK) == 0 ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
 
 
                 int ImageWidth, ImageHeight;
@@ -98,7 +98,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             try
             {
 
-                IntPtr LastFrameBuffer = (BioSCAN10_NET_Globals.LastEventInfo & (uint)BioSCAN10_Defines.BioSCAN10_NET_Flags.IS_PREVIEW_BUFFER_MASK) == 0 ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
+                IntPtr LastFrameBuffer = (BioSCAN10_NET_Globals.LastEventInfo & BioSCAN10_Defines.BioSCAN10_NET_Defines.BIOSCAN10_NET_ACQUISITION_FINAL_PREVIEW_RES_EVENT_MASK) == 0 ? BioSCAN10_NET_Globals.AcquisitionPreviewBuffer : BioSCAN10_NET_Globals.AcquisitionFullResBuffer;
 
                 Bitmap LastImageBuffer = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(LastFrameBuffer, BioSCAN10_NET_Globals.LastFrameSizeX, BioSCAN10_NET_Globals.LastFrameSizeY);
 
@@ -121,17 +121,17 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     return;
                 }
 
-                IntPtr HPValue = Marshal.AllocHGlobal(NewLastImage.Length);
-                if (HPValue == IntPtr.Zero)
+                IntPtr Native500DPIImage = Marshal.AllocHGlobal(NewLastImage.Length);
+                if (Native500DPIImage == IntPtr.Zero)
                 {
                     MessageBox.Show("BioSCAN10_ConvertImageFrom1000to500DPI:Error in memory allocation. Close application", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
 
-                Marshal.Copy(NewLastImage, 0, HPValue, NewLastImage.Length);
+                Marshal.Copy(NewLastImage, 0, Native500DPIImage, NewLastImage.Length);
 
-                Bitmap Image = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(HPValue, BioSCAN10_NET_Globals.LastFrameSizeX / 2, BioSCAN10_NET_Globals.LastFrameSizeY / 2);
-                Marshal.FreeHGlobal(HPValue);
+                Bitmap Image = BioSCAN10_NET_Util.BioSCAN10_NET_FrameToBitmap(Native500DPIImage, BioSCAN10_NET_Globals.LastFrameSizeX / 2, BioSCAN10_NET_Globals.LastFrameSizeY / 2);
+                Marshal.FreeHGlobal(Native500DPIImage);
 
                 ColorPalette cp = Image.Palette;
                 for (int i = 0; i < cp.Entries.Length; i++)

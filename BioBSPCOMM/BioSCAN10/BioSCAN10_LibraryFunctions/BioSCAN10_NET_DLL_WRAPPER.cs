@@ -12,7 +12,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         (
             UInt32 OccurredEventCode,
             Int32 GetFrameErrorCode,
-            UInt32 Eventinfo,
+            UInt32 EventInfo,
             IntPtr FramePtr,
             Int32 FrameSizeX,
             Int32 FrameSizeY,
@@ -22,17 +22,17 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             IntPtr UserDefinedParameters
         )
         {
-            byte[] SouceArr = null;
+            byte[] SourceArr = null;
             if (FramePtr != IntPtr.Zero && FrameSizeX > 0 && FrameSizeY > 0)
             {
-                SouceArr = new byte[FrameSizeX * FrameSizeY];
-                Marshal.Copy(FramePtr, SouceArr, 0, FrameSizeX * FrameSizeY);
+                SourceArr = new byte[FrameSizeX * FrameSizeY];
+                Marshal.Copy(FramePtr, SourceArr, 0, FrameSizeX * FrameSizeY);
             }
             else
             {
                 FrameSizeX = 0;
                 FrameSizeY = 0;
-                SouceArr = null;
+                SourceArr = null;
             }
             GC.KeepAlive(FunctionToBeCalled);
             if (FunctionToBeCalled != null)
@@ -41,8 +41,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 (
                     OccurredEventCode,
                     GetFrameErrorCode,
-                    Eventinfo,
-                    SouceArr,
+                    EventInfo,
+                    SourceArr,
                     FrameSizeX,
                     FrameSizeY,
                     CurrentFrameRate,

@@ -12,7 +12,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         private static UInt32 prMaxFullImageSizeX;
         private static UInt32 prMaxFullImageSizeY;
 
-        private static bool prFullRresolutionInPreview;
+        private static bool prFullResolutionInPreview;
         private static bool prRollObject;
         private static bool prNoRollPreview;
         private static bool prPedalRollPreviewStop;
@@ -66,7 +66,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         {
             get
             {
-                return prFullRresolutionInPreview;
+                return prFullResolutionInPreview;
             }
         }
 
@@ -227,14 +227,14 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 {
                     UInt32 width;
                     UInt32 height;
-                    bool bShowTopLimit;
+                    bool bFlatScanArea;
                     if (objType == 1)
                     {
-                        bShowTopLimit = false;
+                        bFlatScanArea = false;
                     }
                     else
                     {
-                        bShowTopLimit = true;
+                        bFlatScanArea = true;
                     }
 
                     /////////////////////////////////////////////////////////////
@@ -242,7 +242,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                     //Controls to set "Max Preview Image Size"
                     int ErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(objType,
-                                                                                                        bShowTopLimit,
+                                                                                                        bFlatScanArea,
                                                                                                         true,
                                                                                                         out width, 
                                                                                                         out height);
@@ -258,7 +258,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                     //Controls to set "Max Full Image Size"
                     ErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(objType,
-                                                                                                     bShowTopLimit,
+                                                                                                     bFlatScanArea,
                                                                                                      false,
                                                                                                      out width, 
                                                                                                      out height);
@@ -286,11 +286,11 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     //Get supporting options for the current scan "FULL_RESOLUTION_IN_PREVIEW"
                     if ((mask & 16) != 0)
                     {
-                        prFullRresolutionInPreview = true;
+                        prFullResolutionInPreview = true;
                     }
                     else
                     {
-                        prFullRresolutionInPreview = false;
+                        prFullResolutionInPreview = false;
                     }
 
 

@@ -625,12 +625,8 @@ namespace BioSCAN10_Sample
             {
              
                 int iClipSizeX;
-                int eText;
 
-                eText = Int32.Parse(this.txtClipRegionSizeX.Text);
-
-
-                iClipSizeX = eText;
+                iClipSizeX = Int32.Parse(this.txtClipRegionSizeX.Text);
 
                 if (iClipSizeX < 200)
                 {
@@ -670,9 +666,8 @@ namespace BioSCAN10_Sample
             {
 
 
-            int iClipSizeY, eText;
-            eText = Int32.Parse(txtClipRegionSizeY.Text);
-            iClipSizeY = eText;
+            int iClipSizeY;
+            iClipSizeY = Int32.Parse(txtClipRegionSizeY.Text);
 
            
             if (iClipSizeY < 200)

@@ -557,8 +557,7 @@ namespace RenbeVex.SDK.BioEnBSP
             // constructor
             public NSearch (BioAPI bioAPI)
             {
-                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = bioAPI.BioSDK;
-                BioNSearch = new NITGEN.SDK.NBioBSP.NBioAPI.NSearch (bioBSP);
+                BioNSearch = new NITGEN.SDK.NBioBSP.NBioAPI.NSearch (bioAPI.BioSDK);
             }
             
             // add data to DB
@@ -700,8 +699,7 @@ namespace RenbeVex.SDK.BioEnBSP
             // constructor
             public Export (BioAPI bioAPI)
             {
-                NITGEN.SDK.NBioBSP.NBioAPI bioBSP = bioAPI.BioSDK;
-                BioExport = new NITGEN.SDK.NBioBSP.NBioAPI.Export (bioBSP);
+                BioExport = new NITGEN.SDK.NBioBSP.NBioAPI.Export (bioAPI.BioSDK);
             }
             
             // fdx to nbiobsp

@@ -180,7 +180,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 bmp.Palette = tempPalette;
                 IntPtr cPtr = (System.IntPtr)PictureBoxHandle;
                 PictureBox pb = (PictureBox)System.Windows.Forms.PictureBox.FromHandle(cPtr); 
-                pb.Image = (Image)bmp;   
+                pb.Image = bmp;   
             }
             catch (Exception e)
             {
@@ -1385,7 +1385,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         if ((BioSCAN10_NET_Globals.LastErrorCode != BioSCAN10_NET_Defines.BIOSCAN10_NET_NO_ERROR)
                                 || (BioSCAN10_NET_Globals.AcquisitionEnded == true))
                         {
-                            byte AcquisitionMask = (byte)BioSCAN10_NET_Defines.BIOSCAN10_NET_INFO_STOP;
+                            byte AcquisitionMask = BioSCAN10_NET_Defines.BIOSCAN10_NET_INFO_STOP;
                             if (BioSCAN10_NET_Globals.LastErrorCode != BioSCAN10_NET_Defines.BIOSCAN10_NET_NO_ERROR)
                             {
                                 BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_Globals.LastErrorCode, "WAIT_SCANNER_STATUS");
@@ -1503,7 +1503,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                 || (BioSCAN10_NET_Globals.AcquisitionEnded == true))
                         {
 
-                            byte AcquisitionMask = (byte)BioSCAN10_NET_Defines.BIOSCAN10_NET_INFO_STOP;
+                            byte AcquisitionMask = BioSCAN10_NET_Defines.BIOSCAN10_NET_INFO_STOP;
                             if (BioSCAN10_NET_Globals.LastErrorCode != BioSCAN10_NET_Defines.BIOSCAN10_NET_NO_ERROR)
                             {
                                 BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_Globals.LastErrorCode, "WAIT_FIRST_FRAME_STATUS");
@@ -1610,13 +1610,13 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                 
                                 if ((BioSCAN10_NET_Globals.LastEventInfo & BioSCAN10_NET_Defines.BIOSCAN10_NET_ACQUISITION_FINAL_PREVIEW_RES_EVENT_MASK) == 0x00000000)
                                 {
-                                    PrivatePicturebox.Image = (Image)PreviewImage;
+                                    PrivatePicturebox.Image = PreviewImage;
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_PREVIEW_END;
                                     
                                 }
                                 else
                                 {
-                                    PrivatePicturebox.Image = (Image)FullResImage;
+                                    PrivatePicturebox.Image = FullResImage;
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }
 
@@ -1709,12 +1709,12 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                 uint NextAcquisitionStatus;
                                 if ((BioSCAN10_NET_Globals.LastEventInfo & BioSCAN10_NET_Defines.BIOSCAN10_NET_ACQUISITION_FINAL_PREVIEW_RES_EVENT_MASK) == 0x00000000)
                                 {
-                                    PrivatePicturebox.Image = (Image)PreviewImage;
+                                    PrivatePicturebox.Image = PreviewImage;
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_PREVIEW_END;
                                 }
                                 else
                                 {
-                                    PrivatePicturebox.Image = (Image)FullResImage;
+                                    PrivatePicturebox.Image = FullResImage;
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }
 
@@ -1752,9 +1752,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                                     MessageBox.Show(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_ERROR_STRING, "Information",
                                                                         MessageBoxButtons.OK ,MessageBoxIcon.Information);
                                                 }
-                                                int TempW = (int)BioSCAN10_NET_Globals.RolledArtefactSize;
                                                 ErrCode = BioSCAN10_NET_ExternalDevicesControlRoutines.BioSCAN10_NET_VUI_LCD_SetArtefactOnStopScreen(
-                                                                                                                    TempW);
+                                                                                                                    (int)BioSCAN10_NET_Globals.RolledArtefactSize);
                                                 if (ErrCode != BioSCAN10_NET_Defines.BIOSCAN10_NET_NO_ERROR)
                                                 {
                                                     BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode, "WAIT_PREVIEW_END_STATUS");
@@ -1771,8 +1770,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                                                         MessageBoxButtons.OK ,MessageBoxIcon.Information);
                                                 }
 
-                                                byte TempB = (byte)(BioSCAN10_NET_Globals.ImageContrast / 2.56);
-                                                ErrCode = BioSCAN10_NET_ExternalDevicesControlRoutines.BioSCAN10_NET_VUI_LCD_SetQualityOnStopScreen(TempB);
+                                                ErrCode = BioSCAN10_NET_ExternalDevicesControlRoutines.BioSCAN10_NET_VUI_LCD_SetQualityOnStopScreen((byte)(BioSCAN10_NET_Globals.ImageContrast / 2.56));
                                                 if (ErrCode != BioSCAN10_NET_Defines.BIOSCAN10_NET_NO_ERROR)
                                                 {
                                                     BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode, "WAIT_PREVIEW_END_STATUS");
@@ -1937,13 +1935,13 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                 uint NextAcquisitionStatus;
                                 if ((BioSCAN10_NET_Globals.LastEventInfo & BioSCAN10_NET_Defines.BIOSCAN10_NET_ACQUISITION_FINAL_PREVIEW_RES_EVENT_MASK) == 0x00000000)
                                 {
-                                    PrivatePicturebox.Image = (Image)PreviewImage;
+                                    PrivatePicturebox.Image = PreviewImage;
                                     BioSCAN10_NET_ScanningRoutines.BioSCAN10_NET_StopAcquisition();
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_START;
                                 }
                                 else
                                 {
-                                    PrivatePicturebox.Image = (Image)FullResImage;
+                                    PrivatePicturebox.Image = FullResImage;
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }
 
@@ -1990,9 +1988,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                                     MessageBox.Show(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_ERROR_STRING, "Information",
                                                                         MessageBoxButtons.OK ,MessageBoxIcon.Information);
                                                 }
-                                                int TempW = (int)BioSCAN10_NET_Globals.RolledArtefactSize;
                                                 ErrCode1 = BioSCAN10_NET_ExternalDevicesControlRoutines.BioSCAN10_NET_VUI_LCD_SetArtefactOnStopScreen(
-                                                                                                                    TempW);
+                                                                                                                    (int)BioSCAN10_NET_Globals.RolledArtefactSize);
                                                 if (ErrCode1 != BioSCAN10_NET_Defines.BIOSCAN10_NET_NO_ERROR)
                                                 {
                                                     BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode1, "WAIT_ACQUISITION_END_STATUS");
@@ -2009,8 +2006,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                                                         MessageBoxButtons.OK ,MessageBoxIcon.Information);
                                                 }
 
-                                                byte TempB = (byte)(BioSCAN10_NET_Globals.ImageContrast / 2.56);
-                                                ErrCode1 = BioSCAN10_NET_ExternalDevicesControlRoutines.BioSCAN10_NET_VUI_LCD_SetQualityOnStopScreen(TempB);
+                                                ErrCode1 = BioSCAN10_NET_ExternalDevicesControlRoutines.BioSCAN10_NET_VUI_LCD_SetQualityOnStopScreen((byte)(BioSCAN10_NET_Globals.ImageContrast / 2.56));
                                                 if (ErrCode1 != BioSCAN10_NET_Defines.BIOSCAN10_NET_NO_ERROR)
                                                 {
                                                     BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(ErrCode1, "WAIT_ACQUISITION_END_STATUS");

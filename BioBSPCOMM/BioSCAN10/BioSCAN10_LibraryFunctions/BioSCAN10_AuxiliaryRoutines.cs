@@ -79,7 +79,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     prMemoryAllocated = false;
 
                     BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "Memory allocation error.";
-                    BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors((Int32)BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION, "BioSCAN10_InitializeCalibration");
+                    BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION, "BioSCAN10_InitializeCalibration");
                     MessageBox.Show(BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_ERROR_STRING, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     return;
@@ -97,8 +97,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             try
             {
                 uint CalibrationImageSx = 0, CalibrationImageSy = 0;
-                UInt32 AreaID = (UInt32)(IsFlatArea ? BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_AreaIDs.BioSCAN10_NET_AREA_ID_FLAT_CENTRAL :
-                                    BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_AreaIDs.BioSCAN10_NET_AREA_ID_ROLLED_RING);
+                UInt32 AreaID = IsFlatArea ? BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_AreaIDs.BioSCAN10_NET_AREA_ID_FLAT_CENTRAL :
+                                    BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_AreaIDs.BioSCAN10_NET_AREA_ID_ROLLED_RING;
                 int status = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(AreaID, IsFlatArea, false, out CalibrationImageSx, out CalibrationImageSy);
                 
                 if (status != 0)
@@ -137,7 +137,6 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                 IntPtr wHandle = new System.IntPtr(PictureboxHandle);
                 System.Windows.Forms.PictureBox tempPictureBox = (PictureBox)System.Windows.Forms.Control.FromHandle(wHandle);
-                Control tempControl = Control.FromHandle(wHandle);
 
                 int status = BioSCAN10_NET_AuxiliaryRoutines.BioSCAN10_NET_GetCalibrationImage(IsFlatArea, out ImageArray, out diagnostic);
                 if (status != 0)
@@ -185,8 +184,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             catch (Exception ex)
             {
                 BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = ex.Message;
-                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors((Int32)BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION, "BioSCAN10_GetNewCalibrationImage");
-                return (Int32)BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION; ;
+                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION, "BioSCAN10_GetNewCalibrationImage");
+                return BioBSPCOMM.BioSCAN10.BioSCAN10_Defines.BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
 

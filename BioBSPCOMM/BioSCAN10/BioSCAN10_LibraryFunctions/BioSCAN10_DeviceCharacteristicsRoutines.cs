@@ -603,7 +603,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 for (int i = 0; i < 32; i++)
                 {
                     uint t = (uint)(1 << i);
-                    t = (uint)(t & scannableTypesMask);
+                    t = t & scannableTypesMask;
 
                     if (t != 0)
                     {

@@ -263,9 +263,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_Defines
     internal class BioSCAN10_NET_ScanObjectsUtilities
     {
         /// <summary>
-        /// Returns the BioSCAN10_NET_ScannableBiometricTypes flag for an object id. The ids and
-        /// flags are written as literals, not as the named constants, so this switch has to be
-        /// edited by hand whenever either class changes.
+        /// Returns the BioSCAN10_NET_ScannableBiometricTypes flag for an object id. This switch has
+        /// to be edited by hand whenever either class changes.
         /// </summary>
         public static UInt32 BioSCAN10_NET_GetTypeFromObject(UInt32 ObjToScan)
         {
@@ -275,85 +274,85 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_Defines
             {
                 // Ids 1 to 10, the flat single fingers (for example 7, flat left index), all
                 // return 2, FLAT_SINGLE_FINGER.
-                case 1:
-                    return 2;
-                case 2:
-                    return 2;
-                case 3:
-                    return 2;
-                case 4:
-                    return 2;
-                case 5:
-                    return 2;
-                case 6:
-                    return 2;
-                case 7:
-                    return 2;
-                case 8:
-                    return 2;
-                case 9:
-                    return 2;
-                case 10:
-                    return 2;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_RIGHT_THUMB:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_RIGHT_INDEX:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_RIGHT_MIDDLE:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_RIGHT_RING:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_RIGHT_LITTLE:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_LEFT_THUMB:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_LEFT_INDEX:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_LEFT_MIDDLE:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_LEFT_RING:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_FLAT_LEFT_LITTLE:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER;
                 // Ids 11 to 20, the rolled fingers, all return 1, ROLL_SINGLE_FINGER.
-                case 11:
-                    return 1;
-                case 12:
-                    return 1;
-                case 13:
-                    return 1;
-                case 14:
-                    return 1;
-                case 15:
-                    return 1;
-                case 16:
-                    return 1;
-                case 17:
-                    return 1;
-                case 18:
-                    return 1;
-                case 19:
-                    return 1;
-                case 20:
-                    return 1;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_RIGHT_THUMB:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_RIGHT_INDEX:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_RIGHT_MIDDLE:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_RIGHT_RING:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_RIGHT_LITTLE:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_LEFT_THUMB:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_LEFT_INDEX:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_LEFT_MIDDLE:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_LEFT_RING:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_ROLL_LEFT_LITTLE:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
                 // 21, the two-thumb slap, returns 16 (FLAT_THUMBS_2). 33, the two-index slap, sits
                 // right after it and returns 256 (FLAT_INDEXES_2).
-                case 21:
-                    return 16;
-                case 33:
-                    return 256;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_SLAP_2_THUMBS:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_THUMBS_2;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_SLAP_2_INDEXES:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_INDEXES_2;
                 // 22 and 23, the four-finger slaps, return 4. 24 and 25, the two-finger slaps,
                 // return 8.
-                case 22:
-                    return 4;
-                case 23:
-                    return 4;
-                case 24:
-                    return 8;
-                case 25:
-                    return 8;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_SLAP_4_LEFT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SLAP_4;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_SLAP_4_RIGHT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SLAP_4;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_SLAP_2_LEFT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SLAP_2;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_SLAP_2_RIGHT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SLAP_2;
                 // Palm pairs: 26/27 (upper half) return 64, 28/29 (lower half) return 32, and
                 // 30/31 (writer palm) return 128.
-                case 26:
-                    return 64;
-                case 27:
-                    return 64;
-                case 28:
-                    return 32;
-                case 29:
-                    return 32;
-                case 30:
-                    return 128;
-                case 31:
-                    return 128;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_UPPER_HALF_PALM_LEFT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_UPPER_HALF_PALM;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_UPPER_HALF_PALM_RIGHT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_UPPER_HALF_PALM;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_LOWER_HALF_PALM_LEFT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_LOWER_HALF_PALM;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_LOWER_HALF_PALM_RIGHT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_LOWER_HALF_PALM;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_WRITER_PALM_LEFT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_WRITER_PALM;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_WRITER_PALM_RIGHT:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_WRITER_PALM;
                 // 32, the photo, returns 0x80000000, the PHOTO flag.
-                case 32:
-                    return 0x80000000;
+                case BioSCAN10_NET_ScannableObjects.BioSCAN10_NET_SO_PHOTO:
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_PHOTO;
                 // Any other id, including 0 and every value from 34 up, returns 0 (NO_OBJECT_TYPE)
                 // without throwing. A result of 0 therefore means the id is unknown, not that the
                 // object has a valid type.
                 default:
-                    return 0;
+                    return BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_NO_OBJECT_TYPE;
             }
         }
     }

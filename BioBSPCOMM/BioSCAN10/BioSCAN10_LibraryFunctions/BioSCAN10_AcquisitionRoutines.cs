@@ -353,7 +353,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                  (e.GetType().ToString() == new OverflowException().GetType().ToString())
                                )
                             {
-                                BioSCAN10_NET_Globals.ContrastLimitToDisplay = 120;
+                                BioSCAN10_NET_Globals.ContrastLimitToDisplay = BioSCAN10_NET_Defines.BIOSCAN10_NET_DEFAULT_CONTRAST_LIMIT;
                             }
                             else
                             {
@@ -389,7 +389,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                  (e.GetType().ToString() == new OverflowException().GetType().ToString())
                                )
                             {
-                                BioSCAN10_NET_Globals.CompletenessLimitToDisplay = 90;
+                                BioSCAN10_NET_Globals.CompletenessLimitToDisplay = BioSCAN10_NET_Defines.BIOSCAN10_NET_DEFAULT_COMPLETENESS_LIMIT;
                             }
                             else
                             {
@@ -501,9 +501,9 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     try
                     {
                         byte ArtefactCleaningDepth = byte.Parse(ARTEFACT_CLEANING_DEPTH);
-                        if ((ArtefactCleaningDepth > 3) && (ArtefactCleaningDepth != 255))
+                        if ((ArtefactCleaningDepth > BioSCAN10_NET_CleaningDepth.BioSCAN10_NET_ARTEFACT_CLEANING_DEPTH_MAX) && (ArtefactCleaningDepth != BioSCAN10_NET_CleaningDepth.BioSCAN10_NET_ARTEFACT_CLEANING_DEPTH_UNLIMITED))
                         {
-                            ArtefactCleaningDepth = 3;
+                            ArtefactCleaningDepth = BioSCAN10_NET_CleaningDepth.BioSCAN10_NET_ARTEFACT_CLEANING_DEPTH_MAX;
                         }
                         BioSCAN10_NET_Globals.ArtefactCleaningDepth = ArtefactCleaningDepth;
                     }
@@ -754,13 +754,13 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                             for (int y = 0; y < BioSCAN10_NET_Globals.LastFrameSizeY; y++)
                             {
                                 int pos = x + y * BioSCAN10_NET_Globals.LastFrameSizeX;
-                                if ((BioSCAN10_NET_Globals.MarkerFrame[pos] & 0x20) != 0)
+                                if ((BioSCAN10_NET_Globals.MarkerFrame[pos] & BioSCAN10_NET_ArtefactRegionMarkers.BioSCAN10_NET_ARTEFACT_REGION_MARKED_BORDER) != 0)
                                 {
                                     float posX = x * imageXDrawingProportion;
                                     float posY = y * imageYDrawingProportion;
                                     e.Graphics.DrawRectangle(myPen2, posX, posY, 2, 2);
                                 }
-                                if ((BioSCAN10_NET_Globals.MarkerFrame[pos] & 0x10) != 0)
+                                if ((BioSCAN10_NET_Globals.MarkerFrame[pos] & BioSCAN10_NET_ArtefactRegionMarkers.BioSCAN10_NET_ARTEFACT_REGION_WIPED_BORDER) != 0)
                                 {
                                     float posX = x * imageXDrawingProportion;
                                     float posY = y * imageYDrawingProportion;
@@ -1329,7 +1329,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     }
 
                     if ( ( (FirstStart == false) && (BioSCAN10_NET_Globals.AcquisitionButtonPressed == true) ) ||
-                        (PedalStatus == true) || (PressedButton == 7) || (PressedButton == 32) )
+                        (PedalStatus == true) || (PressedButton == BioSCAN10_NET_PressedButtonIDs.BioSCAN10_NET_VILCD_TOUCHSCREEN_START_BUTTON) || (PressedButton == BioSCAN10_NET_PressedButtonIDs.BioSCAN10_NET_VILCD_TOUCHSCREEN_REPEAT_BUTTON) )
                     {
                         BioSCAN10_NET_Globals.FrameNumber = 0;
                         BioSCAN10_NET_Globals.PaintNumber = 0;
@@ -1620,7 +1620,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }
 
-                                if (BioSCAN10_NET_Globals.AutoCapturePhase == 3)
+                                if (BioSCAN10_NET_Globals.AutoCapturePhase == BioSCAN10_NET_AutoCapturePhase.BioSCAN10_NET_ACP_BEST_IMAGE_STOP)
                                 {
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }
@@ -1718,7 +1718,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }
 
-                                if (BioSCAN10_NET_Globals.AutoCapturePhase == 3)
+                                if (BioSCAN10_NET_Globals.AutoCapturePhase == BioSCAN10_NET_AutoCapturePhase.BioSCAN10_NET_ACP_BEST_IMAGE_STOP)
                                 {
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }
@@ -1945,7 +1945,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }
 
-                                if (BioSCAN10_NET_Globals.AutoCapturePhase == 3)
+                                if (BioSCAN10_NET_Globals.AutoCapturePhase == BioSCAN10_NET_AutoCapturePhase.BioSCAN10_NET_ACP_BEST_IMAGE_STOP)
                                 {
                                     NextAcquisitionStatus = BioSCAN10_NET_Defines.BIOSCAN10_NET_WAIT_ACQUISITION_END_STATUS;
                                 }

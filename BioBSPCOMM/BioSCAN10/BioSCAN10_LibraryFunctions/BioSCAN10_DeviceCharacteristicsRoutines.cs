@@ -235,11 +235,11 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         {
             try
             {
-                BioSCAN10_Defines.BioSCAN10_NET_DeviceInfoStruct[] AttachedDeviceList = new BioSCAN10_Defines.BioSCAN10_NET_DeviceInfoStruct[127];
-                String[] retString = new String[127];
+                BioSCAN10_Defines.BioSCAN10_NET_DeviceInfoStruct[] AttachedDeviceList = new BioSCAN10_Defines.BioSCAN10_NET_DeviceInfoStruct[BioSCAN10_NET_DeviceInfoConstants.BioSCAN10_NET_MAX_PLUGGED_DEVICE_NUM];
+                String[] retString = new String[BioSCAN10_NET_DeviceInfoConstants.BioSCAN10_NET_MAX_PLUGGED_DEVICE_NUM];
 
                 //*normal and serial devices*
-                for (int i = 0; i < 127; i++)
+                for (int i = 0; i < BioSCAN10_NET_DeviceInfoConstants.BioSCAN10_NET_MAX_PLUGGED_DEVICE_NUM; i++)
                 {
                     AttachedDeviceList[i] = new BioSCAN10_Defines.BioSCAN10_NET_DeviceInfoStruct();
                 }
@@ -347,7 +347,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                 //four properties updated in GroupBox "Device Characteristic" -start
                 //Get "multiple usb-device current connections" specified by Device
-                if ((mask & 1) != 0)
+                if ((mask & BioSCAN10_NET_DeviceFeatures.BioSCAN10_NET_DF_MULTIPLE_USB_CONNECTIONS_ALLOWED) != 0)
                 {
                     prMultipleUSBConnections = true;
                 }
@@ -357,7 +357,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Resolution Specified by DEVICE
-                if ((mask & 4) != 0)
+                if ((mask & BioSCAN10_NET_DeviceFeatures.BioSCAN10_NET_DF_1000DPI_RESOLUTION) != 0)
                 {
                     prResolution = "1000 DPI";
                 }
@@ -367,7 +367,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Characteristics of AutoCapture Function
-                if ((mask & 2) != 0)
+                if ((mask & BioSCAN10_NET_DeviceFeatures.BioSCAN10_NET_DF_AUTO_CAPTURE_BLOCKING) != 0)
                 {
                     prAutoCaptureBlocking = true;
                 }
@@ -377,7 +377,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get the Information whether Image Rotation is availble or not
-                if ((mask & 8) != 0)
+                if ((mask & BioSCAN10_NET_DeviceFeatures.BioSCAN10_NET_DF_IMAGE_ROTATION) != 0)
                 {
                     prImageRotation = true;
                 }
@@ -399,7 +399,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Information whether "Auto Capture" is Available or Not
-                if ((mask & 1) != 0)
+                if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_AUTOCAPTURE) != 0)
                 {
                     prAutoCapture = true;
                 }
@@ -409,7 +409,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Information whether "Full Resolution Preview" is supported
-                if ((mask & 16) != 0)
+                if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_FULL_RES_PREVIEW) != 0)
                 {
                     prFullResolutionPreview = true;
                 }
@@ -419,7 +419,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Information whether "RAS - Flat Single Finger on Roll Area" is available
-                if ((mask & 32) != 0)
+                if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_FLAT_SINGLE_FINGER_ON_ROLL_AREA) != 0)
                 {
                     prFlatSingleFingerOnRollArea = true;
                 }
@@ -429,7 +429,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Information whether "Pedal Roll Preview Stop" is available
-                if ((mask & 4) != 0)
+                if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_MANUAL_ROLL_PREVIEW_STOP) != 0)
                 {
                     prPedalRollPreviewStop = true;
                 }
@@ -439,7 +439,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Information whether NO ROLL PREVIEW has Supported
-                if ((mask & 2) != 0)
+                if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_NO_ROLL_PREVIEW) != 0)
                 {
                     prNoRollPreview = true;
                 }
@@ -451,7 +451,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
                 //two properties updated in GroupBox "Fingerprint" - start
                 //Get Available Image Info
-                nErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetAvailableImageInfo(2, out mask);
+                nErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetAvailableImageInfo(BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER, out mask);
                 if (nErrCode != 0)
                 {
                     BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(nErrCode, "BioSCAN10_InitializeDevice:BioSCAN10_NET_GetAvailableImageInfo");
@@ -460,7 +460,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Information whether Fingerprint Contrast is Available or Not
-                if ((mask & 2) != 0)
+                if ((mask & BioSCAN10_NET_AvailableImageInfo.BioSCAN10_NET_AII_FINGERPRINT_CONTRAST) != 0)
                 {
                     prFingerprintContrastAvailable = true;
                 }
@@ -470,7 +470,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
 
                 //Get Information whether Fingerprint Size is Available or Not
-                if ((mask & 1) != 0)
+                if ((mask & BioSCAN10_NET_AvailableImageInfo.BioSCAN10_NET_AII_FINGERPRINT_SIZE) != 0)
                 {
                     prFingerprintSizeAvailable = true;
                 }
@@ -493,9 +493,9 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     return;
                 }
 
-                if ((scannableTypesMask & 32) != 0)
+                if ((scannableTypesMask & BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_LOWER_HALF_PALM) != 0)
                 {
-                    nErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetAvailableImageInfo(32, out mask);
+                    nErrCode = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetAvailableImageInfo(BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_LOWER_HALF_PALM, out mask);
                     if (nErrCode != 0)
                     {
                         BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(nErrCode, "BioSCAN10_InitializeDevice:BioSCAN10_NET_GetAvailableImageInfo");
@@ -503,7 +503,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         return;
                     }
 
-                    if ((mask & 4) != 0)
+                    if ((mask & BioSCAN10_NET_AvailableImageInfo.BioSCAN10_NET_AII_LOWER_HALF_PALM_COMPLETENESS) != 0)
                     {
                         prHLPCompletenessAvailable = true;
                     }
@@ -527,7 +527,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 }
                 else
                 {
-                    if ((mask & 4) != 0)
+                    if ((mask & BioSCAN10_NET_OptionalExternalEquipment.BioSCAN10_NET_OED_VUI_LED) != 0)
                     {
                         prIndicatorLEDAvailable = true;
                     }
@@ -536,7 +536,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         prIndicatorLEDAvailable = false;
                     }
                     
-                    if ((mask & 1) != 0)
+                    if ((mask & BioSCAN10_NET_OptionalExternalEquipment.BioSCAN10_NET_OED_PEDAL) != 0)
                     {
                         prPedalAvailable = true;
                     }
@@ -545,7 +545,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         prPedalAvailable = false;
                     }
 
-                    if ((mask & 2) != 0)
+                    if ((mask & BioSCAN10_NET_OptionalExternalEquipment.BioSCAN10_NET_OED_SOUND) != 0)
                     {
                         prSoundAvailable = true;
                     }
@@ -554,7 +554,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         prSoundAvailable = false;
                     }
 
-                    if ((mask & 8) != 0)
+                    if ((mask & BioSCAN10_NET_OptionalExternalEquipment.BioSCAN10_NET_OED_VUI_LCD) != 0)
                     {
                         prLCDAvailable = true;
                     }

@@ -22,7 +22,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     if (NativeCalibrationImage == IntPtr.Zero)
                     {
                         BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_SetCalibrationImage: cannot alloc memory";
-                        return 255;
+                        return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                     }
 
                     // Copy byte[] CalibrationImage's content into previously allocated unmanaged memory
@@ -42,7 +42,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             catch (Exception exception)
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_SetCalibrationImage: " + exception.Message;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
 
@@ -56,7 +56,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 uint ImageType;
                 int ReturnValue;
                 
-                ImageType = (uint)(FlatScanArea == true ? 2 : 1);
+                ImageType = FlatScanArea == true ? BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER : BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER;
                 ReturnValue = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(ImageType, FlatScanArea, false,
                     out SizeX, out SizeY);
 
@@ -65,7 +65,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetCalibrationImage: cannot get image size; BioSCAN10_NET_GetImageSize returned " + ReturnValue;
                     CalibrationImage = null;
                     CalibrationDiagnostic = 0;
-                    return 255;
+                    return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                 }
 
                 // Unmanaged memory for taking in byte[] CalibrationImage
@@ -77,7 +77,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetCalibrationImage: cannot alloc memory";
                     CalibrationImage = null;
                     CalibrationDiagnostic = 0;
-                    return 255;
+                    return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                 }
                 
                 int FlatScanAreaAsInt = FlatScanArea == true ? 1 : 0;
@@ -98,7 +98,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetCalibrationImage: cannot alloc memory";
                         CalibrationImage = null;
                         CalibrationDiagnostic = 0;
-                        return 255;
+                        return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                     }
                     
                     // Copy resulting image from unmanaged memory to output array
@@ -117,7 +117,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 CalibrationImage = null; 
                 CalibrationDiagnostic = 0;
                 
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
 
@@ -147,7 +147,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     VersionField4 = 0;
                     LowLevelDllName = null;
 
-                    return 255;
+                    return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                 }
                 
                 ReturnValue = BioSCAN10_NET_DLL_WRAPPER.BioSCAN10_GetUnderlyingLibraryDllVersion(out VersionField1, 
@@ -178,7 +178,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 VersionField4 = 0;
                 LowLevelDllName = null;
 
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
 
@@ -193,7 +193,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetUSBErrorCode: " + exception.Message;
                 USBErrorCode = 0;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
     }

@@ -62,7 +62,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         public struct BioSCAN10_DEVICE_INFO_STRUCT
         {
             public byte DeviceID;
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = BioSCAN10_Defines.BioSCAN10_NET_DeviceInfoConstants.BioSCAN10_NET_MAX_SN_LENGHT)]
             public String DeviceSerialNumber;
         };
         #endregion DataTypes

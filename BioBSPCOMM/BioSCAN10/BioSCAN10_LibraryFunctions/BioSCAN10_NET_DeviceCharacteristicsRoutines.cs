@@ -16,7 +16,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetScannableTypes: " +
                     Ex.Message;
                 ScannableTypesMask = 0;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
         public static Int32 BioSCAN10_NET_GetDeviceFeatures(out UInt32 DeviceFeatures)
@@ -30,7 +30,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetDeviceFeatures: " + Ex.Message;
                 DeviceFeatures = 0;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
         public static Int32 BioSCAN10_NET_GetSupportedScanOptions(out UInt32 SupportedScanOptions)
@@ -44,7 +44,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetSupportedScanOptions: " + Ex.Message;
                 SupportedScanOptions = 0;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
         public static Int32 BioSCAN10_NET_GetOptionalExternalEquipment(out UInt32 OptionalExternalEquipment)
@@ -58,7 +58,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetOptionalExternalEquipment: " + Ex.Message;
                 OptionalExternalEquipment = 0;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
         public static Int32 BioSCAN10_NET_GetAvailableImageInfo(UInt32 ObjectTypeToScan, out UInt32 AvailableImageInfo)
@@ -72,7 +72,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetAvailableImageInfo: " + Ex.Message;
                 AvailableImageInfo = 0;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
         public static Int32 BioSCAN10_NET_GetImageSize(UInt32 ObjectTypeToScan, Boolean FlatScanArea, Boolean Preview,
@@ -91,7 +91,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetImageSize: " + Ex.Message;
                 ImageSizeX = 0;
                 ImageSizeY = 0;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
         public static Int32 BioSCAN10_NET_GetMaxImageSize(out UInt32 ImageMaxSizeX, out UInt32 ImageMaxSizeY)
@@ -106,7 +106,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetMaxImageSize: " + Ex.Message;
                 ImageMaxSizeX = 0;
                 ImageMaxSizeY = 0;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
     }

@@ -11,15 +11,15 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
         {
             BioSCAN10_NET_DLL_WRAPPER.BioSCAN10_DEVICE_INFO_STRUCT[] DeviceArr = null;
             Int32 Rc = 0;
-            if (AttachedDeviceList == null || AttachedDeviceList.Length < 127)
+            if (AttachedDeviceList == null || AttachedDeviceList.Length < BioSCAN10_NET_DeviceInfoConstants.BioSCAN10_NET_MAX_PLUGGED_DEVICE_NUM)
             {
                 USBErrorCode = 0;
                 AttachedDeviceNumber = 0;
-                return 4;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_PARAMETER;
             }
             try
             {
-                DeviceArr = new BioSCAN10_NET_DLL_WRAPPER.BioSCAN10_DEVICE_INFO_STRUCT[127];
+                DeviceArr = new BioSCAN10_NET_DLL_WRAPPER.BioSCAN10_DEVICE_INFO_STRUCT[BioSCAN10_NET_DeviceInfoConstants.BioSCAN10_NET_MAX_PLUGGED_DEVICE_NUM];
                 Rc = BioSCAN10_NET_DLL_WRAPPER.BioSCAN10_GetAttachedDeviceList(DeviceArr, out AttachedDeviceNumber, out USBErrorCode);
                 for (Int32 DeviceCounter = 0; DeviceCounter < AttachedDeviceNumber; DeviceCounter++)
                 {
@@ -34,7 +34,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 USBErrorCode = 0;
                 AttachedDeviceNumber = 0;
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetAttachedDeviceList: " + Ex.Message;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
         public static Int32 BioSCAN10_NET_SetCurrentDevice(Byte DeviceID, String DeviceSerialNumber)
@@ -47,7 +47,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             catch (Exception Ex)
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_SetCurrentDevice: " + Ex.Message;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
         public static Int32 BioSCAN10_NET_GetCurrentDevice(out Byte DeviceID, out String DeviceSerialNumber)
@@ -55,13 +55,13 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             try
             {
                 Int32 Rc;
-                StringBuilder SerialNumberBuffer = new StringBuilder(20);
+                StringBuilder SerialNumberBuffer = new StringBuilder(BioSCAN10_NET_DeviceInfoConstants.BioSCAN10_NET_MAX_SN_LENGHT);
                 if (SerialNumberBuffer == null)
                 {
                     BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetCurrentDevice: cannot alloc memory";
                     DeviceID = 0;
                     DeviceSerialNumber = null;
-                    return 255;
+                    return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                 }
                 Rc = BioSCAN10_NET_DLL_WRAPPER.BioSCAN10_GetCurrentDevice(out DeviceID, SerialNumberBuffer);
                 if (Rc == 0)
@@ -78,7 +78,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_GetCurrentDevice: " + Ex.Message;
                 DeviceID = 0;
                 DeviceSerialNumber = null;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
     }

@@ -18,7 +18,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 if (NativeFrame == IntPtr.Zero)
                 {
                     BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_ImageFinalization: Cannot alloc memory";
-                    return 255;
+                    return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                 }
 
                 // Copy byte[] FrameToFinalize's content into previously allocated unmanaged memory
@@ -34,7 +34,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             catch (Exception exception)
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_ImageFinalization: " + exception.Message;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
             finally
             {
@@ -54,7 +54,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 if ( (MonochromeImage == null) || (SizeX <= 0) || (SizeY <= 0) ) 
                 {
                     ColorImage = null;
-                    return 4;
+                    return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_PARAMETER;
                 }
 
                 // Allocate unmanaged memory for output color image
@@ -66,7 +66,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 {
                     BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_ColorReconstruction: Cannot alloc memory";
                     ColorImage = null;
-                    return 255;
+                    return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                 }
 
                 // Copy byte[] MonochromeImage's content into allocated unmanaged memory
@@ -83,7 +83,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     {
                         BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_ColorReconstruction: Cannot alloc memory";
                         ColorImage = null;
-                        return 255;
+                        return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                     }
                     
                     // Copy resulting image from unmanaged memory to the output array
@@ -100,7 +100,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = "BioSCAN10_NET_ColorReconstruction: " + exception.Message;
                 ColorImage = null;
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
             finally
             {
@@ -124,7 +124,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 AcquiredFrames = 0; 
                 LostFrames = 0;
                 
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
 
@@ -136,7 +136,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             {
                 uint SizeX;
                 uint SizeY;
-                int SizeError = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(1u,
+                int SizeError = BioSCAN10_NET_DeviceCharacteristicsRoutines.BioSCAN10_NET_GetImageSize(BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER,
                     false, false, out SizeX, out SizeY);
                 
                 IntPtr NativeMarkerFrame = IntPtr.Zero;
@@ -160,7 +160,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         CompositeFingerprintSize = 0;
                         CompositeFingerprintContrast = 0;
                         FlatFingerprintSize = 0;
-                        return 255;
+                        return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
                     }
 
                     // Copy resulting images from unmanaged memory to output arrays
@@ -190,7 +190,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 CompositeFingerprintContrast = 0;
                 FlatFingerprintSize = 0;
 
-                return 255;
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
     }

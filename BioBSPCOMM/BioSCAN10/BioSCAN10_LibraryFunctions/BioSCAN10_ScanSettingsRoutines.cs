@@ -191,8 +191,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             catch (Exception ex)
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = ex.Message;
-                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(255, "BioSCAN10_SetSelectImageTimeout");
-                return 255;
+                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION, "BioSCAN10_SetSelectImageTimeout");
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
 
@@ -211,8 +211,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             catch (Exception ex)
             {
                 BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION_STRING = ex.Message;
-                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(255, "BioSCAN10_SetImageRotation");
-                return 255;
+                BioSCAN10_NET_Util.BioSCAN10_NET_ManageErrors(BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION, "BioSCAN10_SetImageRotation");
+                return BioSCAN10_NET_ErrorCodes.BioSCAN10_NET_ERROR_CODE_EXCEPTION;
             }
         }
 
@@ -223,12 +223,12 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                 //Get Object to Scan ID
                 UInt32 id = BioSCAN10_NET_Util.BioSCAN10_NET_GetObjectToScanIDFromName(ObjectToScanName);
                 uint objType = BioSCAN10_NET_ScanObjectsUtilities.BioSCAN10_NET_GetTypeFromObject(id);
-                if (objType != 0)//objType is being used in bottom, so you need to care the value when add something
+                if (objType != BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_NO_OBJECT_TYPE)//objType is being used in bottom, so you need to care the value when add something
                 {
                     UInt32 width;
                     UInt32 height;
                     bool bFlatScanArea;
-                    if (objType == 1)
+                    if (objType == BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER)
                     {
                         bFlatScanArea = false;
                     }
@@ -284,7 +284,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
 
                     //Get supporting options for the current scan "FULL_RESOLUTION_IN_PREVIEW"
-                    if ((mask & 16) != 0)
+                    if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_FULL_RES_PREVIEW) != 0)
                     {
                         prFullResolutionInPreview = true;
                     }
@@ -295,12 +295,12 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
 
                     //Initialize "GroupBox for Roll Object" "GroupBox for Plain"
-                    if (objType == 1)//GroupBox for Roll object
+                    if (objType == BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER)//GroupBox for Roll object
                     {
                         prRollObject = true;
 
                         //Get supporting options for the selected scan "NO_ROLL_PREVIEW"
-                        if ((mask & 2) != 0)
+                        if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_NO_ROLL_PREVIEW) != 0)
                         {
                             prNoRollPreview = true;
                         }
@@ -310,7 +310,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         }
 
                         //Get supporting options for the selected scan "PEDAL_ROLL_PREVIEW_STOP"
-                        if ((mask & 4) != 0)
+                        if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_MANUAL_ROLL_PREVIEW_STOP) != 0)
                         {
                             prPedalRollPreviewStop = true;
                         }
@@ -324,7 +324,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         prRollObject = false;
 
                         //Get supporting options for the selected scan "AUTO_CAPTURE"
-                        if ((mask & 1) != 0)
+                        if ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_AUTOCAPTURE) != 0)
                         {
                             prAutoCapture = true;
                         }
@@ -334,8 +334,8 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         }
 
                         //"Flat Single Finger on Roll Area"
-                        if ((objType == 2) &&
-                            ((mask & 32) != 0))
+                        if ((objType == BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_SINGLE_FINGER) &&
+                            ((mask & BioSCAN10_NET_AcquisitionOptions.BioSCAN10_NET_AO_FLAT_SINGLE_FINGER_ON_ROLL_AREA) != 0))
                         {
                             prFlatSingleFingerOnRollArea = true;
                         }
@@ -350,14 +350,14 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     byte deviceID;
                     string deviceSerialNm;
                     BioSCAN10_NET_DeviceSettingRoutines.BioSCAN10_NET_GetCurrentDevice(out deviceID, out deviceSerialNm);
-                    if ((deviceID == 1) ||
-                        (deviceID == 7) ||
-                        (deviceID == 10))
+                    if ((deviceID == BioSCAN10_NET_DeviceName.BioSCAN10_NET_DN_DS84) ||
+                        (deviceID == BioSCAN10_NET_DeviceName.BioSCAN10_NET_DN_DS26) ||
+                        (deviceID == BioSCAN10_NET_DeviceName.BioSCAN10_NET_DN_DS40I))
                     {
                         prCanSetFrameRate = true;
 
                         //Controls to Set "FRAME_RATE_LIMIT"
-                        if (deviceID == 1)
+                        if (deviceID == BioSCAN10_NET_DeviceName.BioSCAN10_NET_DN_DS84)
                         {
                             prFrameRateLimit = "2.5 < FR < 5.0";
                         }
@@ -368,9 +368,9 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
 
                         //Controls to refresh "Frame Rate" - refered to "Preferance Configuration application"
-                        if (deviceID == 1)
+                        if (deviceID == BioSCAN10_NET_DeviceName.BioSCAN10_NET_DN_DS84)
                         {
-                            if (objType == 1)
+                            if (objType == BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER)
                             {
                                 prFrameRateLimit = "5.0 < FR < 15.0";
                             }
@@ -379,11 +379,11 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                                 prFrameRateLimit = "2.5 < FR < 5.0";
                             }
                         }
-                        else if (deviceID == 7)
+                        else if (deviceID == BioSCAN10_NET_DeviceName.BioSCAN10_NET_DN_DS26)
                         {
                             prFrameRateLimit = "2.5 < FR < 10.0";
                         }
-                        else if (deviceID == 10)
+                        else if (deviceID == BioSCAN10_NET_DeviceName.BioSCAN10_NET_DN_DS40I)
                         {
                             prFrameRateLimit = "2.5 < FR < 16.0";
                         }
@@ -406,12 +406,12 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                     }
 
                     //Display "Customize the External Equipment"
-                    if ((mask2 & 8) != 0)
+                    if ((mask2 & BioSCAN10_NET_OptionalExternalEquipment.BioSCAN10_NET_OED_VUI_LCD) != 0)
                     {
                         prCustomizeExternalEquipment = true;
 
                         //Get customized contrast threshold 
-                        if (objType != 1)
+                        if (objType != BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_ROLL_SINGLE_FINGER)
                         {
                             prShowCustomizedContrast = true;
                             prContrastLimit = "120";
@@ -423,7 +423,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         }
 
                         //Get customized completeness threshold 
-                        if (objType == 32)
+                        if (objType == BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_FLAT_LOWER_HALF_PALM)
                         {
                             prShowCustomizedCompleteness = true;
                             prCompletenessLimit = "90";
@@ -445,7 +445,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
 
 
                     //Inventory Options - Scan Option settings in GroupBox "Scan Capability"
-                    if (objType != 0x80000000)
+                    if (objType != BioSCAN10_NET_ScannableBiometricTypes.BioSCAN10_NET_SBT_PHOTO)
                     {
                         prClipEnable = true;
                     }

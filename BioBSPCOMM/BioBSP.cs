@@ -1091,18 +1091,18 @@ namespace BioBSPCOMM
 
         public object ConvertRawToWsq(int ImageWidth, int ImageHeight, object RawImage, float fQuality)
         {
-            object NormalObj = null;
-            NormalObj = this.objImage.ConvertRawToWsq(ImageWidth, ImageHeight, RawImage, fQuality);
+            object objWsqImage = null;
+            objWsqImage = this.objImage.ConvertRawToWsq(ImageWidth, ImageHeight, RawImage, fQuality);
             ErrCode = this.objImage.ErrorCode;
-            return NormalObj;
+            return objWsqImage;
         }
 
         public object ConvertWsqToRaw(int WsqLen, object WsqImage)
         {
-            object NormalObj = null;
-            NormalObj = this.objImage.ConvertWsqToRaw(WsqLen, WsqImage);
+            object objRawImage = null;
+            objRawImage = this.objImage.ConvertWsqToRaw(WsqLen, WsqImage);
             ErrCode = this.objImage.ErrorCode;
-            return NormalObj;
+            return objRawImage;
         }
 
         public void Export()
@@ -1165,10 +1165,10 @@ namespace BioBSPCOMM
 
         public object get_RawData(int nFingerID, int nSampleNumber=0)
         {
-            object NormalObj = null;
-            NormalObj = this.objImage.get_RawData(nFingerID, nSampleNumber);
+            object objRawData = null;
+            objRawData = this.objImage.get_RawData(nFingerID, nSampleNumber);
             ErrCode = this.objImage.ErrorCode;
-            return NormalObj;
+            return objRawData;
         }
 
 
@@ -1212,10 +1212,10 @@ namespace BioBSPCOMM
 
         public object get_FPData(int nFingerID, int nSampleNum)
         {
-            object NormalObj = null;
-            NormalObj= this.objFP.get_FPData(nFingerID, nSampleNum);
+            object objFPData = null;
+            objFPData= this.objFP.get_FPData(nFingerID, nSampleNum);
             ErrCode = this.objFP.ErrorCode;
-            return NormalObj;
+            return objFPData;
         }
 
         public int get_FPDataSize(int nFingerID)

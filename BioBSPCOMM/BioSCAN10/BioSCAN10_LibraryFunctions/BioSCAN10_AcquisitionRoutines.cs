@@ -1106,10 +1106,10 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                         
                     
 
-                    bool Pedalstatus = false;
+                    bool PedalStatus = false;
                     if ((ExternalDevices & BioSCAN10_NET_Defines.BIOSCAN10_NET_PEDAL_EQUIPMENT) != 0)
                     {
-                        BioSCAN10_NET_ExternalDevicesControlRoutines.BioSCAN10_NET_CheckPedalState(out Pedalstatus);
+                        BioSCAN10_NET_ExternalDevicesControlRoutines.BioSCAN10_NET_CheckPedalState(out PedalStatus);
                     }
 
                     BioSCAN10_NET_EndAcquisitionRoutines.BioSCAN10_NET_GetFrameStatistic(out BioSCAN10_NET_Globals.AcquiredFramesNumber,

@@ -272,17 +272,17 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
             }
         }
 
-        public void BioSCAN10_InitializeDevice(String CurrentChoosenDevice)
+        public void BioSCAN10_InitializeDevice(String CurrentChosenDevice)
         {
             try
             {
                 //Get current device name and serial number
-                if (CurrentChoosenDevice != null)
+                if (CurrentChosenDevice != null)
                 {
                     //device0 SDB022342
-                    int i = CurrentChoosenDevice.IndexOf(" ");
-                    String devName = CurrentChoosenDevice.Substring(0, i);
-                    String devSerialNum = CurrentChoosenDevice.Substring(i + 1);
+                    int i = CurrentChosenDevice.IndexOf(" ");
+                    String devName = CurrentChosenDevice.Substring(0, i);
+                    String devSerialNum = CurrentChosenDevice.Substring(i + 1);
 
                     if ((devName != null) && (devSerialNum != null))
                     {
@@ -309,7 +309,7 @@ namespace BioBSPCOMM.BioSCAN10.BioSCAN10_LibraryFunctions
                             }
                         }//if (deviceID != 0)
                     }//if ((devName != null) && (devSerialNum != null))
-                }//if (CurrentChoosenDevice != null)
+                }//if (CurrentChosenDevice != null)
 
                 //Get multiscan API version
                 byte nMajor;
